@@ -1,0 +1,851 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace TextBlockWriter
+{
+    public partial class Form1 : Form
+    {
+        private void langComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // This only stores the choice. The texts change when loadLanguageIntoUI is next called
+            // with this file.
+            language = langComboBox.SelectedItem.ToString();
+        }
+        private void initializeLanguageSettings()
+        {
+            // The folder is created if missing so that GetFiles below does not throw. On first run
+            // the combo box simply stays empty.
+            string langpath = Application.StartupPath + "\\language";
+            if (!Directory.Exists(langpath))
+            {
+                Directory.CreateDirectory(langpath);
+            }
+            DirectoryInfo di = new DirectoryInfo(langpath);
+            FileInfo[] files = di.GetFiles();
+            foreach (FileInfo fi in files)
+            {
+                langComboBox.Items.Add(fi.Name);
+            }
+            langComboBox.Text = language;
+
+            // The language setting is a file name inside the language folder. If that file does
+            // not exist, the interface keeps its current text.
+            loadLanguageIntoUI(di.FullName + "\\" + language);
+        }
+        private void loadLanguageIntoUI(string langFileFullPath)
+        {
+            if (File.Exists(langFileFullPath))
+            {
+                try
+                {
+                    XmlDocument langXml = new XmlDocument();
+                    // Setting the resolver to null stops DTDs and external entities in the file
+                    // from being fetched during Load.
+                    langXml.XmlResolver = null;
+                    langXml.Load(langFileFullPath);
+
+                    //menu items
+                    pageActionsDropDown.Text = langXml["tbwlang"]["pageactions"].InnerText;
+                    previousPageToolStripMenuItem.Text = langXml["tbwlang"]["previouspage"].InnerText;
+                    nextPageToolStripMenuItem.Text = langXml["tbwlang"]["nextpage"].InnerText;
+                    toggleMinimizedItem.Text = langXml["tbwlang"]["toggleminimized"].InnerText;
+                    snapToColumnsToolStripMenuItem.Text = langXml["tbwlang"]["snaptocolumns"].InnerText;
+                    setBlockColorMenuItem1.Text = langXml["tbwlang"]["setblockcolor"].InnerText;
+                    setBlockTextColorToolStripMenuItem.Text = langXml["tbwlang"]["setblocktextcolor"].InnerText;
+                    setBlockTextBackColorToolStripMenuItem.Text = langXml["tbwlang"]["setblockfillcolor"].InnerText;
+                    moveToToolStripMenuItem.Text = langXml["tbwlang"]["moveblocksto"].InnerText;
+                    swapBlocksWithToolStripMenuItem.Text = langXml["tbwlang"]["swapblockswith"].InnerText;
+                    addPageToolStripMenuItem.Text = langXml["tbwlang"]["addpage"].InnerText;
+                    clearCurrentPageToolStripMenuItem.Text = langXml["tbwlang"]["clearcurrentpage"].InnerText;
+                    removeCurrentPageToolStripMenuItem.Text = langXml["tbwlang"]["deletecurrentpage"].InnerText;
+                    groupFilterMenuButton.Text = langXml["tbwlang"]["filterview"].InnerText;
+                    groupActionsMenuButton.Text = langXml["tbwlang"]["groupactions"].InnerText;
+                    currentPageOnlyToolStripMenuItem.Text = langXml["tbwlang"]["currentpageonly"].InnerText;
+                    groupSeparatorBlocksToolStripMenuItem.Text = langXml["tbwlang"]["separatorblocks"].InnerText;
+                    holdingAreaName = langXml["tbwlang"]["holdingarea"].InnerText;
+                    groupCheckAllToolStripMenuItem.Text = langXml["tbwlang"]["checkall"].InnerText;
+                    groupDeleteBlocksToolStripMenuItem.Text = langXml["tbwlang"]["deleteblocks"].InnerText;
+
+                    newBlockButton.Text = langXml["tbwlang"]["newblock"].InnerText;
+                    newSepButton.Text = langXml["tbwlang"]["newseparatorblock"].InnerText;
+                    refreshBrowseButton.Text = langXml["tbwlang"]["refresh"].InnerText;
+                    groupRefreshButton.Text = langXml["tbwlang"]["refresh"].InnerText;
+                    livePreviewRefreshButton.Text = langXml["tbwlang"]["refresh"].InnerText;
+                    checkForUpdatesButton.Text = langXml["tbwlang"]["checkforupdates"].InnerText;
+                    saveOptionsButton.Text = langXml["tbwlang"]["saveoptions"].InnerText;
+                    optionsTab.Text = langXml["tbwlang"]["options"].InnerText;
+                    aboutTab.Text = langXml["tbwlang"]["about"].InnerText;
+                    browseTab.Text = langXml["tbwlang"]["index"].InnerText;
+                    groupTab.Text = langXml["tbwlang"]["groups"].InnerText;
+                    previewTab.Text = langXml["tbwlang"]["livepreview"].InnerText;
+
+                    //replace current tool tip text with translated 
+                    newFileButton.ToolTipText = newFileButton.ToolTipText.Replace("New Text Block File", langXml["tbwlang"]["newtextblockfile"].InnerText);
+                    openFileButton.ToolTipText = openFileButton.ToolTipText.Replace("Open Text Block File", langXml["tbwlang"]["opentextblockfile"].InnerText);
+                    saveFileButton.ToolTipText = saveFileButton.ToolTipText.Replace("Save Current File", langXml["tbwlang"]["savecurrentfile"].InnerText);
+                    saveAsButton.ToolTipText = saveAsButton.ToolTipText.Replace("Save As", langXml["tbwlang"]["saveas"].InnerText);
+                    blockPageName = langXml["tbwlang"]["blockpage"].InnerText;
+                    helpButton.ToolTipText = helpButton.ToolTipText.Replace("Help", langXml["tbwlang"]["help"].InnerText);
+                    exportToRtfButton.ToolTipText = exportToRtfButton.ToolTipText.Replace("Export to RTF", langXml["tbwlang"]["exporttortf"].InnerText);
+                    previewButton.ToolTipText = previewButton.ToolTipText.Replace("Preview", langXml["tbwlang"]["preview"].InnerText);
+
+                    TBPanel.DefaultColumnText = langXml["tbwlang"]["column"].InnerText;
+                    pageLabelName = langXml["tbwlang"]["page"].InnerText;
+                    langLabel.Text = langXml["tbwlang"]["language"].InnerText;
+                    utilityPanelWidthLabel.Text = langXml["tbwlang"]["utilitypanelwidth"].InnerText;
+                    blockFontSizeLabel.Text = langXml["tbwlang"]["blockfontsize"].InnerText;
+                    blockSizeMultLabel.Text = langXml["tbwlang"]["blocksizemultiple"].InnerText;
+                    extraPagesAtStartLabel.Text = langXml["tbwlang"]["extrapagesatstart"].InnerText;
+                    extraColumnsLabel.Text = langXml["tbwlang"]["extracolumns"].InnerText;
+                    exportSettingsLabel.Text = langXml["tbwlang"]["exportsettings"].InnerText;
+                    betweenBlocksLabel.Text = langXml["tbwlang"]["betweenblocks"].InnerText;
+                    betweenColumnsLabel.Text = langXml["tbwlang"]["betweencolumns"].InnerText;
+                    betweenPagesLabel.Text = langXml["tbwlang"]["betweenpages"].InnerText;
+                    
+                    unusedBlocksAreaMarkerLabel.Text = langXml["tbwlang"]["unusedblocksareamarker"].InnerText;
+
+                    blockShelfLabel.Text = langXml["tbwlang"]["blockshelf"].InnerText;
+
+
+                }
+                catch (Exception lee)
+                {
+                    // Any error in the file is reported once, and the rest of the keys are left
+                    // untranslated.
+                    MessageBox.Show("Error loading language file.  May be corrupted or have missing or changed elements.  MESSAGE:\n\n" + lee.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        private void insertFromBlockShelfButton_Click(object sender, EventArgs e)
+        {
+            if (blockShelf.SelectedItem != null)
+            {
+                // The selected item is copied into a new block and then taken off the shelf, so a
+                // block is never in both places.
+                BlockInfoHolder bi = (BlockInfoHolder)blockShelf.Items[blockShelf.SelectedIndex];
+                TextBlock tb = new TextBlock();
+                // A block from the shelf always appears at virtual position 500 across and 4 down
+                // on the current page.
+                tb.Left = 500;
+                tb.VirtualLeft = 500;
+                tb.VirtualTop = 4;
+                tb.BackColor = bi.BlockColor;
+                tb.DefaultTextBackColor = bi.BlockTextBackColor;
+                tb.TextForeColor = bi.BlockTextForeColor;
+                tb.BlockText = bi.BlockText;
+                tb.BlockTags = bi.BlockTitle;
+                int currsel = blockShelf.SelectedIndex;
+                blockShelf.Items.RemoveAt(currsel);
+                if (blockShelf.Items.Count > 0)
+                {
+                    // After removal the selection moves to the previous item, or to the first if
+                    // the removed item was first. Nothing is selected when the shelf is empty.
+                    if (currsel > 0)
+                    {
+                        blockShelf.SelectedIndex = currsel-1;
+                    }
+                    else
+                    {
+                        blockShelf.SelectedIndex = 0;
+                    }
+                }
+                Panel mainPanel = getPanelFromPage(this.currentpage);
+                mainPanel.Controls.Add(tb);
+                // The block is brought to the front so it shows above blocks already on the page.
+                tb.BringToFront();
+                tb.BlockChanged += new TextBlock.BlockStateChangedDelegate(block_BlockChanged);
+                tb.TransferRequested += new TextBlock.TransferRequestedDelegate(block_TransferRequested);
+                tb.BlockSelected += new TextBlock.BlockSelectedDelegate(tb_BlockSelected);
+
+                docChanged = true;
+                // The shelf preview is closed because its item may have just been removed.
+                closeBlockShelfViewButton_Click(null, null);
+                refreshBrowseListIfVisible();
+            }
+        }
+
+        private void removeFromBlockShelfButton_Click(object sender, EventArgs e)
+        {
+            if (blockShelf.SelectedItem != null)
+            {
+                int currsel = blockShelf.SelectedIndex;
+                blockShelf.Items.Remove(blockShelf.SelectedItem);
+                if (blockShelf.Items.Count > 0)
+                {
+                    if (currsel > 0)
+                    {
+                        blockShelf.SelectedIndex = currsel-1;
+                    }
+                    else
+                    {
+                        blockShelf.SelectedIndex = 0;
+                    }
+                }
+                closeBlockShelfViewButton_Click(null, null);
+                docChanged = true;
+            }
+        }
+
+        private void blockShelf_DoubleClick(object sender, EventArgs e)
+        {
+            if (blockShelf.SelectedItem != null)
+            {
+                BlockInfoHolder bi = (BlockInfoHolder)blockShelf.SelectedItem;
+                // The preview box shows the shelf item's text in its colours. The close button
+                // uses the block colour.
+                blockShelfViewTB.Show();
+                blockShelfViewTB.BringToFront();
+                blockShelfViewTB.Text = bi.BlockText;
+                blockShelfViewTB.ForeColor = bi.BlockTextForeColor;
+                blockShelfViewTB.BackColor = bi.BlockTextBackColor;
+                closeBlockShelfViewButton.BackColor = bi.BlockColor;
+                closeBlockShelfViewButton.ForeColor = Color.White;
+                closeBlockShelfViewButton.Show();
+                closeBlockShelfViewButton.BringToFront();
+            }
+        }
+
+        private void closeBlockShelfViewButton_Click(object sender, EventArgs e)
+        {
+            closeBlockShelfViewButton.Hide();
+            closeBlockShelfViewButton.SendToBack();
+
+            blockShelfViewTB.Hide();
+            blockShelfViewTB.SendToBack();
+            // The preview text is cleared so it does not stay in the hidden box.
+            blockShelfViewTB.Clear();
+        }
+
+        private void saveFileButton_Click(object sender, EventArgs e)
+        {
+            // An empty currentfile means the document has never been saved, so a file name must be
+            // asked for.
+            if (currentfile == "")
+            {
+                //only show the SaveFileDialog if this is a new file
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    currentfile = saveFileDialog1.FileName;
+                    saveTextBlocksToXml(currentfile);
+                    changeTitleBarText(currentfile);
+                    docChanged = false;
+                }
+            }
+            else
+            {
+                this.Cursor = Cursors.WaitCursor;
+                saveTextBlocksToXml(currentfile);
+                docChanged = false;
+            }
+            // The cursor is reset on every path, including a cancelled dialog.
+            this.Cursor = Cursors.Default;
+        }
+
+        private void saveAsButton_Click(object sender, EventArgs e)
+        {
+            string origfile = currentfile;
+            // Clearing currentfile makes saveFileButton_Click show the dialog. If the user
+            // cancels, the name is still empty and the old file name is restored.
+            currentfile = "";
+            saveFileButton_Click(null, null);
+            if (currentfile == "")
+            {
+                currentfile = origfile;
+            }
+        }
+
+        private void newFileButton_Click(object sender, EventArgs e)
+        {
+            newclicked = true;
+            bool cancel = false;
+            if (docChanged)
+            {
+                DialogResult saveyn = MessageBox.Show("Save current file?", "Save?", MessageBoxButtons.YesNoCancel);
+                if (saveyn == DialogResult.Yes)
+                {
+                    saveFileButton_Click(null, null);
+                }
+                if (saveyn == DialogResult.Cancel)
+                {
+                    cancel = true;
+                }
+            }
+            if (!cancel)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                currentfile = "";
+                scratchPadArea.Text = "[scratchpad]";
+                // The document is cleared before the page count is adjusted, so DeletePage works
+                // on empty pages.
+                ClearCurrentDocument();
+                changeTitleBarText(currentfile);
+                docChanged = false;
+                // A new document has the start page count plus the extra pages setting.
+                int reqpages = startpgcount + extra_pages;
+                if (toolStrip2.Items.Count > reqpages)
+                {
+                    // Pages are deleted from the highest number downward to reach reqpages.
+                    // Example: 7 items and reqpages 5 delete pages 7 and 6.
+                    for (int i = toolStrip2.Items.Count; i > (reqpages); i--)
+                    {
+                        DeletePage(i);
+                    }
+                }
+                else if (toolStrip2.Items.Count < reqpages)
+                {
+                    for (int i = toolStrip2.Items.Count; i < reqpages; i++)
+                    {
+                        AddPage();
+                    }
+                }
+            }
+            // This runs even when the user cancelled, so the view always returns to the first
+            // page.
+            ToolStripButton tsb = (ToolStripButton)toolStrip2.Items[0];
+            pageChangeButtonClick(tsb, null);
+            newclicked = false;
+            this.Cursor = Cursors.Default;
+        }
+        private void openFileButton_Click(object sender, EventArgs e)
+        {
+            bool cancel = false;
+            if (docChanged)
+            {
+                DialogResult saveyn = MessageBox.Show("Save current changes?", "Save?", MessageBoxButtons.YesNoCancel);
+                if (saveyn == DialogResult.Yes)
+                {
+                    saveFileButton_Click(null, null);
+                }
+                if (saveyn == DialogResult.Cancel)
+                {
+                    cancel = true;
+                }
+            }
+            if (!cancel)
+            {
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    // docChanged is cleared first so that newFileButton_Click does not ask to save
+                    // a second time.
+                    docChanged = false;
+                    newFileButton_Click(null, null);
+                    loadTextBlocksFromXml(openFileDialog1.FileName);
+                    changeTitleBarText(currentfile);
+                    setMenuPageCounts(pagePanelCount);
+                    refreshBrowseListIfVisible();
+                    docChanged = false;
+                    this.Cursor = Cursors.Default;
+                }
+
+            }
+        }
+        private void AddPageToXml(Panel pagePanel, XmlDocument xml, int thiscount)
+        {
+            //SAVE PAGE ITSELF
+            //create 'page' element, which is group element for a page
+            XmlElement pageelement = xml.CreateElement("page");
+            //add "num" attribute to 'page' element
+            XmlAttribute pageattr = xml.CreateAttribute("num");
+            pageattr.Value = thiscount.ToString();
+            //couldn't do pageXml.InnerText = thiscount.ToString(); because it would be a text node, not a child node of this element.
+            pageelement.Attributes.Append(pageattr);
+            //add "tags" attribute to 'page' element
+            XmlAttribute pagetags = xml.CreateAttribute("tags");
+            // pagePanel must be a page's mainPanel whose Parent is its TBPanel, where the page
+            // tags are kept.
+            pagetags.Value = ((TBPanel)pagePanel.Parent).Tags;
+            pageelement.Attributes.Append(pagetags);
+            //append page to textblockwriter in xmldoc
+            xml["textblockwriter"].AppendChild(pageelement);
+            //then add text blocks as 'textblock' elements to the <page> node.
+            //add its color (argb)
+            //add its position
+            //add its font color
+            //add its size
+            foreach (Control c in pagePanel.Controls)
+            {
+                // Controls in the page panel that are not TextBlocks fail the cast and are
+                // skipped.
+                try
+                {
+                    TextBlock tb = (TextBlock)c;
+                    XmlElement tbelement = xml.CreateElement("textblock");
+                    XmlElement blockcolor = xml.CreateElement("color");
+                    // Colours are written as comma-separated A,R,G,B bytes, such as
+                    // "255,0,128,255". getColorFromArgbString reads them back.
+                    blockcolor.InnerText = tb.BackColor.A + "," + tb.BackColor.R + "," + tb.BackColor.G + "," + tb.BackColor.B;
+                    tbelement.AppendChild(blockcolor);
+                    XmlElement blockfontcolor = xml.CreateElement("textcolor");
+                    blockfontcolor.InnerText = tb.TextForeColor.A + "," + tb.TextForeColor.R + "," + tb.TextForeColor.G + "," + tb.TextForeColor.B;
+                    tbelement.AppendChild(blockfontcolor);
+                    XmlElement blockdefaultTBBackColor = xml.CreateElement("textbackcolor");
+                    blockdefaultTBBackColor.InnerText = tb.DefaultTextBackColor.A + "," + tb.DefaultTextBackColor.R + "," + tb.DefaultTextBackColor.G + "," + tb.DefaultTextBackColor.B;
+                    tbelement.AppendChild(blockdefaultTBBackColor);
+                    XmlElement blockxpos = xml.CreateElement("xpos");
+                    blockxpos.InnerText = tb.VirtualLeft.ToString();
+                    tbelement.AppendChild(blockxpos);
+                    XmlElement blockypos = xml.CreateElement("ypos");
+                    blockypos.InnerText = tb.VirtualTop.ToString();
+                    tbelement.AppendChild(blockypos);
+                    XmlElement blockheight = xml.CreateElement("vsize");
+                    blockheight.InnerText = tb.Height.ToString();
+                    tbelement.AppendChild(blockheight);
+                    XmlElement blockwidth = xml.CreateElement("hsize");
+                    blockwidth.InnerText = tb.Width.ToString();
+                    tbelement.AppendChild(blockwidth);
+                    XmlElement blockTags = xml.CreateElement("tags");
+                    blockTags.InnerText = tb.BlockTags;
+                    tbelement.AppendChild(blockTags);
+                    XmlElement blocksep = xml.CreateElement("isSep");
+                    // The flag is lower-cased because the loader compares it to "true" exactly.
+                    blocksep.InnerText = tb.IsSepBlock.ToString().ToLower();
+                    tbelement.AppendChild(blocksep);
+                    XmlElement blocktext = xml.CreateElement("text");
+                    blocktext.InnerText = tb.BlockText;
+                    tbelement.AppendChild(blocktext);
+                    pageelement.AppendChild(tbelement);
+                }
+                catch (InvalidCastException)
+                {
+
+                }
+            }
+        }
+        private void saveBlockShelfToXml(XmlDocument xml)
+        {
+            // The shelf always uses num 0, which no real page uses.
+            int thiscount = 0;
+            //SAVE PAGE ITSELF
+            //create 'page' element, which is group element for a page
+            XmlElement pageelement = xml.CreateElement("page");
+            //add "num" attribute to 'page' element
+            XmlAttribute pageattr = xml.CreateAttribute("num");
+            pageattr.Value = thiscount.ToString();
+            //couldn't do pageXml.InnerText = thiscount.ToString(); because it would be a text node, not a child node of this element.
+            pageelement.Attributes.Append(pageattr);
+            //append page to textblockwriter in xmldoc
+            xml["textblockwriter"].AppendChild(pageelement);
+            //then add text blocks as 'textblock' elements to the <page> node.
+            //add its color (argb)
+            //add its position
+            //add its font color
+            //add its size
+            foreach (BlockInfoHolder bih in blockShelf.Items)
+            {
+                try
+                {
+                    // A temporary TextBlock is built so the same element layout as a page block
+                    // can be written. Its position is the fixed 500/4, and its size is whatever a
+                    // new TextBlock has by default.
+                    TextBlock tb = new TextBlock();
+                    tb.Left = 500;
+                    tb.VirtualLeft = 500;
+                    tb.VirtualTop = 4;
+                    tb.BackColor = bih.BlockColor;
+                    tb.DefaultTextBackColor = bih.BlockTextBackColor;
+                    tb.TextForeColor = bih.BlockTextForeColor;
+                    tb.BlockText = bih.BlockText;
+                    tb.BlockTags = bih.BlockTitle;
+                    XmlElement tbelement = xml.CreateElement("textblock");
+                    XmlElement blockcolor = xml.CreateElement("color");
+                    blockcolor.InnerText = tb.BackColor.A + "," + tb.BackColor.R + "," + tb.BackColor.G + "," + tb.BackColor.B;
+                    tbelement.AppendChild(blockcolor);
+                    XmlElement blockfontcolor = xml.CreateElement("textcolor");
+                    blockfontcolor.InnerText = tb.TextForeColor.A + "," + tb.TextForeColor.R + "," + tb.TextForeColor.G + "," + tb.TextForeColor.B;
+                    tbelement.AppendChild(blockfontcolor);
+                    XmlElement blockdefaultTBBackColor = xml.CreateElement("textbackcolor");
+                    blockdefaultTBBackColor.InnerText = tb.DefaultTextBackColor.A + "," + tb.DefaultTextBackColor.R + "," + tb.DefaultTextBackColor.G + "," + tb.DefaultTextBackColor.B;
+                    tbelement.AppendChild(blockdefaultTBBackColor);
+                    XmlElement blockxpos = xml.CreateElement("xpos");
+                    blockxpos.InnerText = tb.VirtualLeft.ToString();
+                    tbelement.AppendChild(blockxpos);
+                    XmlElement blockypos = xml.CreateElement("ypos");
+                    blockypos.InnerText = tb.VirtualTop.ToString();
+                    tbelement.AppendChild(blockypos);
+                    XmlElement blockheight = xml.CreateElement("vsize");
+                    blockheight.InnerText = tb.Height.ToString();
+                    tbelement.AppendChild(blockheight);
+                    XmlElement blockwidth = xml.CreateElement("hsize");
+                    blockwidth.InnerText = tb.Width.ToString();
+                    tbelement.AppendChild(blockwidth);
+                    XmlElement blockTags = xml.CreateElement("tags");
+                    blockTags.InnerText = tb.BlockTags;
+                    tbelement.AppendChild(blockTags);
+                    XmlElement blocksep = xml.CreateElement("isSep");
+                    blocksep.InnerText = tb.IsSepBlock.ToString().ToLower();
+                    tbelement.AppendChild(blocksep);
+                    XmlElement blocktext = xml.CreateElement("text");
+                    blocktext.InnerText = tb.BlockText;
+                    tbelement.AppendChild(blocktext);
+                    pageelement.AppendChild(tbelement);
+                    // The temporary block is disposed because it is never added to any form.
+                    tb.Dispose();
+                    tb = null;
+                }
+                catch (InvalidCastException)
+                {
+
+                }
+            }
+        }
+        private void saveTextBlocksToXml(string filefullname)
+        {
+            //create new XmlDocument
+            XmlDocument xml = new XmlDocument();
+            //set root element to be 'textblockwriter'
+            XmlElement root = xml.CreateElement("textblockwriter");
+            xml.AppendChild(root);
+            //for each page we have...
+            Panel mainPanel;
+            TBPanel tbp;
+            foreach (Control c in splitContainer1.Panel1.Controls)
+            {
+                if (c is TBPanel)
+                {
+                    tbp = (TBPanel)c;
+                    mainPanel = tbp.mainPanel;
+                    //save this panel/page out as a pageXml node of the document
+                    AddPageToXml(mainPanel, xml, tbp.PageNum);
+                }
+            }
+            //save blockshelf with page 0
+            saveBlockShelfToXml(xml);
+
+            //add scratchpad
+            XmlElement scratchpad = xml.CreateElement("scratchpad");
+            scratchpad.InnerText = scratchPadArea.Text;
+            root.AppendChild(scratchpad);
+
+            //save
+            xml.Save(filefullname);
+        }
+        private void loadTextBlocksFromXml(string filefullname)
+        {
+            XmlDocument xml = new XmlDocument();
+            xml.XmlResolver = null;
+            //load file
+            xml.Load(filefullname);
+            Panel mainPanel;
+            //number of page elements in document
+            int numPgElements = xml.SelectNodes("//page").Count-1;
+            //number of actual pages
+            int numPgs = toolStrip2.Items.Count;
+            //if there are more pyges in the document... add some
+            if (numPgElements > numPgs)
+            {
+                int numToAdd = numPgElements - numPgs;
+                for (int n = 1; n <= numToAdd; n++)
+                {
+                    AddPage();
+                }
+            }
+            //for each page panel in our interface (or, now, created by the rest of this subroutine)
+            TBPanel tbp;
+            foreach (Control c in splitContainer1.Panel1.Controls)
+            {
+                // get the panel
+                if (c is TBPanel)
+                {
+                    tbp = (TBPanel)c;
+                    mainPanel = tbp.mainPanel;
+                    // Pages are matched by their num attribute, not by document order. Num 0 is
+                    // taken by the shelf, so it never matches a real page, since those are
+                    // numbered from 1.
+                    string xpath = "//page[@num='" + tbp.PageNum + "']";
+                    XmlNode pgXml = xml["textblockwriter"].SelectSingleNode(xpath);
+                    // A page with no element in the file keeps its current tags. LoadPageFromXml
+                    // gets null and adds nothing.
+                    if (pgXml != null)
+                    {
+                        if (pgXml.Attributes["tags"] != null)
+                        {
+                            tbp.Tags = pgXml.Attributes["tags"].Value;
+                        }
+                    }
+                    //load the page by iterating through its textblock elements
+                    LoadPageFromXml(mainPanel, pgXml);
+                }
+            }
+
+            //load 'blockshelf' here
+            string xpath0 = "//page[@num='" + 0 + "']";
+            // The shelf is read back from the page element with num 0 that saveBlockShelfToXml
+            // wrote.
+            XmlNode pg0Xml = xml["textblockwriter"].SelectSingleNode(xpath0);
+            LoadBlockShelfFromXml(pg0Xml);
+
+            //scratchpad
+            XmlElement scratchpad = xml["textblockwriter"]["scratchpad"];
+            // The scratchpad element is optional, so files without one still load. In that case
+            // the text set by newFileButton_Click stays.
+            if (scratchpad != null)
+            {
+                scratchPadArea.Text = scratchpad.InnerText;
+            }
+            // If xml.Load throws, this line is never reached and currentfile keeps its earlier
+            // value.
+            currentfile = filefullname;
+        }
+
+        private void LoadBlockShelfFromXml(XmlNode pagenode)
+        {
+            // The shelf is cleared even when the file has no shelf page.
+            blockShelf.Items.Clear();
+            // Every child of the page node is expected to be a textblock element.
+            if ((pagenode != null) && (pagenode.ChildNodes.Count > 0))
+            {
+                //holds each block's properties, to define the block properly
+                //in this page.
+                BlockInfoHolder bih;
+                foreach (XmlNode n in pagenode.ChildNodes)
+                {
+                    bih = new BlockInfoHolder();
+                    // The tags and text elements are required. If either is missing, this throws
+                    // because the indexer returns null.
+                    bih.BlockTitle = n["tags"].InnerText;
+                    bih.BlockText = n["text"].InnerText;
+                    bih.ScrollWithMe = this.scrollwithblocks;
+                    if (n["color"] != null)
+                    {
+                        bih.BlockColor = getColorFromArgbString(n["color"].InnerText);
+                    }
+                    if (n["textcolor"] != null)
+                    {
+                        bih.BlockTextForeColor = getColorFromArgbString(n["textcolor"].InnerText);
+                    }
+                    if (n["textbackcolor"] != null)
+                    {
+                        bih.BlockTextBackColor = getColorFromArgbString(n["textbackcolor"].InnerText);
+                    }
+                    blockShelf.Items.Add(bih);
+                }
+            }
+        }
+        private void LoadPageFromXml(Panel pagePanel, XmlNode pagenode)
+        {
+            //if the page element exists and it has subnodes...
+            if((pagenode != null) && (pagenode.ChildNodes.Count>0))
+            {
+                //holds each block's properties, to define the block properly
+                //in this page.
+                TextBlock tb;
+                foreach (XmlNode n in pagenode.ChildNodes)
+                {
+                    //create a new TextBlock
+                    tb = new TextBlock();
+                    //set its pixel position
+                    tb.Left = int.Parse(n["xpos"].InnerText);
+                    // On load the visible and virtual positions both start from the stored virtual
+                    // position.
+                    tb.VirtualLeft = int.Parse(n["xpos"].InnerText); 
+                    tb.Top = int.Parse(n["ypos"].InnerText);
+                    tb.VirtualTop = int.Parse(n["ypos"].InnerText);
+                    //set its pixel height
+                    tb.Height = int.Parse(n["vsize"].InnerText);
+
+                    tb.ScrollWithMe = this.scrollwithblocks;
+
+                    //have to check whether these nodes/elements exist first... 
+                    //to be backwards compatible with some old saved file formats
+                    //that do not include these params.
+                    if (n["hsize"] != null) tb.Width = int.Parse(n["hsize"].InnerText);
+                    if (n["isSep"] != null)
+                    {
+                        // Only the exact lower-case "true" that the saver writes sets a separator
+                        // block.
+                        tb.IsSepBlock = (n["isSep"].InnerText == "true");
+                    }
+                    // tags and text are required here as well. Only size, separator and colour
+                    // elements may be missing.
+                    tb.BlockTags = n["tags"].InnerText;
+                    tb.BlockText = n["text"].InnerText;
+                    if (n["color"] != null)
+                    {
+                        tb.BackColor = getColorFromArgbString(n["color"].InnerText);
+                    }
+                    if (n["textcolor"] != null)
+                    {
+                        tb.TextForeColor = getColorFromArgbString(n["textcolor"].InnerText);
+                    }
+                    if (n["textbackcolor"] != null)
+                    {
+                        tb.DefaultTextBackColor = getColorFromArgbString(n["textbackcolor"].InnerText);
+                    }
+                    // Loaded blocks get the same three handlers as blocks inserted from the shelf,
+                    // so edits, transfers and selection behave the same.
+                    tb.BlockChanged += new TextBlock.BlockStateChangedDelegate(block_BlockChanged);
+                    tb.TransferRequested += new TextBlock.TransferRequestedDelegate(block_TransferRequested);
+                    tb.BlockSelected += new TextBlock.BlockSelectedDelegate(tb_BlockSelected);
+                    pagePanel.Controls.Add(tb);
+                    tb.Show();
+                    tb.BringToFront();
+                }
+            }
+        }
+
+        private void ClearCurrentDocument()
+        {
+            //for each page in the document...
+            Panel mainPanel;
+            // Pages are numbered from 1 to pagePanelCount.
+            for (int i = 1; i <= this.pagePanelCount; i++)
+            {
+                // get the panel
+                mainPanel = getPanelFromPage(i);
+                //clear all the TextBlock controls from the mainPanel on this page
+                ClearPage(mainPanel);
+            }
+            scratchPadArea.Clear();
+            blockShelf.Items.Clear();
+        }
+        private void changeTitleBarText(string txt)
+        {
+            string versionname = "Text Block Writer 1.17  tbw-software.example";
+            if ((txt != "") && (txt != null))
+            {
+                this.Text = versionname + " - " + txt;
+            }
+            else
+            {
+                this.Text = versionname;
+            }
+        }
+
+        private void refreshBrowseListIfVisible()
+        {
+            if (sidePanelTabControl.Visible)
+            {
+                refreshBrowseButton_Click(null, null);
+                // The live preview is refreshed only while the side panel is visible.
+                refreshLivePreview();
+            }
+        }
+        private void toggleSidePaneltbButton_Click(object sender, EventArgs e)
+        {
+            //store flag for whether this flag should be changed.
+            bool newdocstate = docChanged;
+            //if already visible...
+            if (sidePanelTabControl.Visible)
+            {
+                sidePanelTabControl.Hide();
+                splitContainer1.Width = this.Width - (toolStrip3.Width+toolStrip2.Width+13);
+            }
+            else //not visible
+            {
+                sidePanelTabControl.Show();
+                splitContainer1.Width = this.Width - (toolStrip3.Width+sidePanelTabControl.Width+toolStrip2.Width+15);
+                // The list is refreshed on show because it is not updated while hidden.
+                refreshBrowseButton_Click(null, null);
+            }
+            docChanged = newdocstate;
+        }
+
+        private void refreshBrowseButton_Click(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            bool colMatches = false;
+            browseListBox.Items.Clear();
+            groupCheckListBox.Items.Clear();
+            // All_Blocks can be null, for example before any block exists. Both lists then stay
+            // empty.
+            if (TextBlock.All_Blocks != null)
+            {
+                BlockInfoHolder bi;
+                foreach (TextBlock tb in TextBlock.All_Blocks)
+                {
+                    bi = new BlockInfoHolder();
+                    bi.BlockTitle = tb.BlockTags;
+                    bi.BlockColor = tb.BackColor;
+                    bi.BlockText = tb.BlockText;
+                    bi.ScrollWithMe = tb.ScrollWithMe;
+                    bi.BlockObject = tb;
+                    browseListBox.Items.Add(bi);
+                    // The match flag is reset for each block, so one block's result cannot carry
+                    // over to the next.
+                    colMatches = false;
+                    ToolStripMenuItem curT;
+                    // Items 0 and 1 of the filter drop-down are skipped. Every later item must
+                    // carry a column number in its Tag, or int.Parse throws.
+                    for (int q = 2; q <= groupFilterMenuButton.DropDownItems.Count - 1; q++)
+                    {
+                        curT = (ToolStripMenuItem)groupFilterMenuButton.DropDownItems[q];
+                        if ((curT.Checked) && (tb.GetColumnNum() == int.Parse(curT.Tag.ToString())))
+                        {
+                            colMatches = true;
+                        }
+                    }
+                    //if checked, and sep flag is true...
+                    if (groupSeparatorBlocksToolStripMenuItem.Checked && bi.BlockObject.IsSepBlock)
+                    {
+                        colMatches = true;
+                    }
+                    //if unchecked, but sep flag is true...don't match
+                    else if (!groupSeparatorBlocksToolStripMenuItem.Checked && bi.BlockObject.IsSepBlock)
+                    {
+                        colMatches = false;
+                    }
+
+                    if (colMatches)
+                    {
+                        // With the current-page option set, blocks on other pages are not added to
+                        // the group list, but they stay in the index list.
+                        if (currentPageOnlyToolStripMenuItem.Checked)
+                        {
+                            //need page number
+                            //tb.Parent is the panel containing the textblocks for each page
+                            //tb.Parent.Parent is the TBPanel containing the page number as a property
+                            TBPanel tbp = (TBPanel)tb.Parent.Parent;
+                            if (tbp.PageNum == this.currentpage)
+                            {
+                                groupCheckListBox.Items.Add(bi);
+                            }
+                        }
+                        else
+                        {
+                            groupCheckListBox.Items.Add(bi);
+                        }
+                    }
+                }
+            }
+            //reset all blocks to their default text-background colors
+            foreach (BlockInfoHolder bi in browseListBox.Items)
+            {
+                // Every block's current text background is set back to its default. This removes
+                // any highlight applied earlier.
+                bi.BlockObject.SetCurrentTextBackColor(bi.BlockObject.DefaultTextBackColor);
+            }
+            groupCheckAllToolStripMenuItem.Checked = false;
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void sidePanelTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Both group menus are hidden first and shown only on the group tab.
+            groupActionsMenuButton.Visible = false;
+            groupFilterMenuButton.Visible = false;
+            // The tab index decides the action: 0 refreshes the index list, 1 shows the group
+            // menus, 2 refreshes the live preview.
+            switch (sidePanelTabControl.SelectedIndex)
+            {
+                //case 0 (zzeroth position) is always index
+                case 0: this.refreshBrowseButton_Click(null, null); break;
+                //case 1 is group actions tab
+                case 1:
+                    groupActionsMenuButton.Visible = true;
+                    groupFilterMenuButton.Visible = true;
+                    break;
+                //case 2 is live preview
+                case 2: this.livePreviewRefreshButton_Click(null, null); break;
+            }
+
+        }
+
+    }
+}
