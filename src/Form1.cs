@@ -9,6 +9,34 @@ namespace TextBlockWriter
 {
     public partial class Form1 : Form
     {
+        // the language file, a file name in the program's language folder
+        private string language = "English.xml";
+        // texts that loadLanguageIntoUI replaces
+        private string holdingAreaName = "Holding Area";
+        private string blockPageName = "Block Page";
+        private string pageLabelName = "Page";
+        private int currentpage = 0;
+        private int pagePanelCount = 0;
+        private bool docChanged = false;
+        // set while newFileButton_Click resets the pages, which is no change to the document
+        private bool newclicked = false;
+        private string currentfile = "";
+        private int startpgcount = 5;
+        private int extra_pages = 0;
+        private bool scrollwithblocks = true;
+        // line breaks between blocks, between columns and between pages in the document text
+        private int blockBreaks = 2;
+        private int columnBreaks = 3;
+        private int pageBreaks = 4;
+
+        public Form1()
+        {
+            InitializeComponent();
+            initializeLanguageSettings();
+            // newFileButton_Click makes the start pages, shows page 1 and sets the title.
+            newFileButton_Click(null, null);
+        }
+
         private void langComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This only stores the choice. The texts change when loadLanguageIntoUI is next called
@@ -847,5 +875,215 @@ namespace TextBlockWriter
 
         }
 
+        private Panel getPanelFromPage(int pagenum)
+        {
+            foreach (Control c in splitContainer1.Panel1.Controls)
+            {
+                if ((c is TBPanel) && (((TBPanel)c).PageNum == pagenum))
+                {
+                    return ((TBPanel)c).mainPanel;
+                }
+            }
+            return null;
+        }
+
+        private void AddPage()
+        {
+            pagePanelCount++;
+            TBPanel tbp = new TBPanel(pageLabelName, pagePanelCount);
+            tbp.Dock = DockStyle.Fill;
+            tbp.Visible = false;
+            splitContainer1.Panel1.Controls.Add(tbp);
+            ToolStripButton tsb = new ToolStripButton(pagePanelCount.ToString());
+            tsb.ToolTipText = blockPageName + " " + pagePanelCount;
+            tsb.Click += new EventHandler(pageChangeButtonClick);
+            toolStrip2.Items.Add(tsb);
+            setMenuPageCounts(pagePanelCount);
+            if (!newclicked)
+            {
+                docChanged = true;
+            }
+        }
+
+        private void DeletePage(int pagenum)
+        {
+            Panel mainPanel = getPanelFromPage(pagenum);
+            ClearPage(mainPanel);
+            TBPanel tbp = (TBPanel)mainPanel.Parent;
+            splitContainer1.Panel1.Controls.Remove(tbp);
+            tbp.Dispose();
+            toolStrip2.Items.RemoveAt(pagenum - 1);
+            pagePanelCount--;
+            // the pages after the deleted one take the numbers down by one
+            foreach (Control c in splitContainer1.Panel1.Controls)
+            {
+                if ((c is TBPanel) && (((TBPanel)c).PageNum > pagenum))
+                {
+                    ((TBPanel)c).PageNum--;
+                }
+            }
+            for (int i = pagenum; i <= pagePanelCount; i++)
+            {
+                toolStrip2.Items[i - 1].Text = i.ToString();
+                toolStrip2.Items[i - 1].ToolTipText = blockPageName + " " + i;
+            }
+            setMenuPageCounts(pagePanelCount);
+            if (!newclicked)
+            {
+                docChanged = true;
+            }
+        }
+
+        private void ClearPage(Panel mainPanel)
+        {
+            List<TextBlock> blocks = new List<TextBlock>();
+            foreach (Control c in mainPanel.Controls)
+            {
+                if (c is TextBlock)
+                {
+                    blocks.Add((TextBlock)c);
+                }
+            }
+            // TextBlock.Dispose also takes each block out of All_Blocks.
+            foreach (TextBlock tb in blocks)
+            {
+                tb.Dispose();
+            }
+            ((TBPanel)mainPanel.Parent).Tags = "";
+        }
+
+        private void pageChangeButtonClick(object sender, EventArgs e)
+        {
+            ToolStripButton tsb = (ToolStripButton)sender;
+            currentpage = toolStrip2.Items.IndexOf(tsb) + 1;
+            foreach (ToolStripButton b in toolStrip2.Items)
+            {
+                b.Checked = (b == tsb);
+            }
+            foreach (Control c in splitContainer1.Panel1.Controls)
+            {
+                if (c is TBPanel)
+                {
+                    c.Visible = (((TBPanel)c).PageNum == currentpage);
+                }
+            }
+        }
+
+        private void setMenuPageCounts(int num)
+        {
+            TextBlock.BlockPage_Count = num;
+            if (TextBlock.All_Blocks != null)
+            {
+                foreach (TextBlock tb in TextBlock.All_Blocks)
+                {
+                    tb.SetToolStripMenuPageCount(num);
+                }
+            }
+            moveToToolStripMenuItem.DropDownItems.Clear();
+            swapBlocksWithToolStripMenuItem.DropDownItems.Clear();
+            for (int i = 1; i <= num; i++)
+            {
+                moveToToolStripMenuItem.DropDownItems.Add(i.ToString());
+                swapBlocksWithToolStripMenuItem.DropDownItems.Add(i.ToString());
+            }
+        }
+
+        private void block_BlockChanged(object sender, EventArgs e)
+        {
+            docChanged = true;
+            // sender is the block's message
+            if ((string)sender == "Block Deleted")
+            {
+                refreshBrowseListIfVisible();
+            }
+        }
+
+        private void block_TransferRequested(object sender, int page)
+        {
+            TextBlock tb = (TextBlock)sender;
+            if (page == 0)
+            {
+                BlockInfoHolder bi = new BlockInfoHolder();
+                bi.BlockTitle = tb.BlockTags;
+                bi.BlockText = tb.BlockText;
+                bi.BlockColor = tb.BackColor;
+                bi.BlockTextForeColor = tb.TextForeColor;
+                bi.BlockTextBackColor = tb.DefaultTextBackColor;
+                bi.ScrollWithMe = tb.ScrollWithMe;
+                blockShelf.Items.Add(bi);
+                tb.Dispose();
+            }
+            else
+            {
+                getPanelFromPage(page).Controls.Add(tb);
+                tb.BringToFront();
+            }
+            docChanged = true;
+            refreshBrowseListIfVisible();
+        }
+
+        private void tb_BlockSelected(object sender, EventArgs e)
+        {
+            refreshBrowseListIfVisible();
+        }
+
+        private Color getColorFromArgbString(string argb)
+        {
+            string[] parts = argb.Split(',');
+            return Color.FromArgb(int.Parse(parts[0]), int.Parse(parts[1]), int.Parse(parts[2]), int.Parse(parts[3]));
+        }
+
+        private void livePreviewRefreshButton_Click(object sender, EventArgs e)
+        {
+            refreshLivePreview();
+        }
+
+        private void refreshLivePreview()
+        {
+            livePreviewTextBox.Text = getDocumentText();
+        }
+
+        // The document: the pages from page 1, on each page its columns from column 1, in each
+        // column its blocks top to bottom. Separator blocks and the holding area are left out.
+        private string getDocumentText()
+        {
+            List<string> pages = new List<string>();
+            for (int pg = 1; pg <= pagePanelCount; pg++)
+            {
+                List<string> columns = new List<string>();
+                for (int col = 1; col <= 3 + TextBlock.ExtraColumns; col++)
+                {
+                    List<TextBlock> blocks = new List<TextBlock>();
+                    foreach (Control c in getPanelFromPage(pg).Controls)
+                    {
+                        if ((c is TextBlock) && !((TextBlock)c).IsSepBlock && (((TextBlock)c).GetColumnNum() == col))
+                        {
+                            blocks.Add((TextBlock)c);
+                        }
+                    }
+                    blocks.Sort();
+                    List<string> texts = blocks.ConvertAll(tb => tb.BlockText);
+                    if (texts.Count > 0)
+                    {
+                        columns.Add(String.Join(lineBreaks(blockBreaks), texts.ToArray()));
+                    }
+                }
+                if (columns.Count > 0)
+                {
+                    pages.Add(String.Join(lineBreaks(columnBreaks), columns.ToArray()));
+                }
+            }
+            return String.Join(lineBreaks(pageBreaks), pages.ToArray());
+        }
+
+        private string lineBreaks(int count)
+        {
+            string breaks = "";
+            for (int i = 0; i < count; i++)
+            {
+                breaks += Environment.NewLine;
+            }
+            return breaks;
+        }
     }
 }
