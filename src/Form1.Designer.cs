@@ -85,6 +85,7 @@ namespace TextBlockWriter
             this.aboutTab = new System.Windows.Forms.TabPage();
             this.checkForUpdatesButton = new System.Windows.Forms.Button();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.pageColorDialog = new System.Windows.Forms.ColorDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.toolStrip3.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -154,11 +155,13 @@ namespace TextBlockWriter
             // 
             this.newBlockButton.Name = "newBlockButton";
             this.newBlockButton.Text = "New Block";
+            this.newBlockButton.Click += new System.EventHandler(this.newBlockButton_Click);
             // 
             // newSepButton
             // 
             this.newSepButton.Name = "newSepButton";
             this.newSepButton.Text = "New Separator Block";
+            this.newSepButton.Click += new System.EventHandler(this.newBlockButton_Click);
             // 
             // pageActionsDropDown
             // 
@@ -182,36 +185,43 @@ namespace TextBlockWriter
             // 
             this.previousPageToolStripMenuItem.Name = "previousPageToolStripMenuItem";
             this.previousPageToolStripMenuItem.Text = "Previous Page";
+            this.previousPageToolStripMenuItem.Click += new System.EventHandler(this.previousPageToolStripMenuItem_Click);
             // 
             // nextPageToolStripMenuItem
             // 
             this.nextPageToolStripMenuItem.Name = "nextPageToolStripMenuItem";
             this.nextPageToolStripMenuItem.Text = "Next Page";
+            this.nextPageToolStripMenuItem.Click += new System.EventHandler(this.nextPageToolStripMenuItem_Click);
             // 
             // toggleMinimizedItem
             // 
             this.toggleMinimizedItem.Name = "toggleMinimizedItem";
             this.toggleMinimizedItem.Text = "Toggle Minimized";
+            this.toggleMinimizedItem.Click += new System.EventHandler(this.toggleMinimizedItem_Click);
             // 
             // snapToColumnsToolStripMenuItem
             // 
             this.snapToColumnsToolStripMenuItem.Name = "snapToColumnsToolStripMenuItem";
             this.snapToColumnsToolStripMenuItem.Text = "Snap To Columns";
+            this.snapToColumnsToolStripMenuItem.Click += new System.EventHandler(this.snapToColumnsToolStripMenuItem_Click);
             // 
             // setBlockColorMenuItem1
             // 
             this.setBlockColorMenuItem1.Name = "setBlockColorMenuItem1";
             this.setBlockColorMenuItem1.Text = "Set Block Color...";
+            this.setBlockColorMenuItem1.Click += new System.EventHandler(this.setPageBlockColors_Click);
             // 
             // setBlockTextColorToolStripMenuItem
             // 
             this.setBlockTextColorToolStripMenuItem.Name = "setBlockTextColorToolStripMenuItem";
             this.setBlockTextColorToolStripMenuItem.Text = "Set Block Text Color...";
+            this.setBlockTextColorToolStripMenuItem.Click += new System.EventHandler(this.setPageBlockColors_Click);
             // 
             // setBlockTextBackColorToolStripMenuItem
             // 
             this.setBlockTextBackColorToolStripMenuItem.Name = "setBlockTextBackColorToolStripMenuItem";
             this.setBlockTextBackColorToolStripMenuItem.Text = "Set Block Text Fill Color...";
+            this.setBlockTextBackColorToolStripMenuItem.Click += new System.EventHandler(this.setPageBlockColors_Click);
             // 
             // moveToToolStripMenuItem
             // 
@@ -227,16 +237,19 @@ namespace TextBlockWriter
             // 
             this.addPageToolStripMenuItem.Name = "addPageToolStripMenuItem";
             this.addPageToolStripMenuItem.Text = "Add Page";
+            this.addPageToolStripMenuItem.Click += new System.EventHandler(this.addPageToolStripMenuItem_Click);
             // 
             // clearCurrentPageToolStripMenuItem
             // 
             this.clearCurrentPageToolStripMenuItem.Name = "clearCurrentPageToolStripMenuItem";
             this.clearCurrentPageToolStripMenuItem.Text = "Clear Current Page";
+            this.clearCurrentPageToolStripMenuItem.Click += new System.EventHandler(this.clearCurrentPageToolStripMenuItem_Click);
             // 
             // removeCurrentPageToolStripMenuItem
             // 
             this.removeCurrentPageToolStripMenuItem.Name = "removeCurrentPageToolStripMenuItem";
             this.removeCurrentPageToolStripMenuItem.Text = "Delete Current Page";
+            this.removeCurrentPageToolStripMenuItem.Click += new System.EventHandler(this.removeCurrentPageToolStripMenuItem_Click);
             // 
             // toggleSidePaneltbButton
             // 
@@ -421,6 +434,7 @@ namespace TextBlockWriter
             this.browseListBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.browseListBox.IntegralHeight = false;
             this.browseListBox.Name = "browseListBox";
+            this.browseListBox.SelectedIndexChanged += new System.EventHandler(this.browseListBox_SelectedIndexChanged);
             // 
             // refreshBrowseButton
             // 
@@ -697,6 +711,7 @@ namespace TextBlockWriter
         private System.Windows.Forms.TabPage aboutTab;
         private System.Windows.Forms.Button checkForUpdatesButton;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.ColorDialog pageColorDialog;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }
 }

@@ -936,6 +936,17 @@ namespace TextBlockWriter
 
         private void ClearPage(Panel mainPanel)
         {
+            // TextBlock.Dispose also takes each block out of All_Blocks.
+            foreach (TextBlock tb in getBlocks(mainPanel))
+            {
+                tb.Dispose();
+            }
+            ((TBPanel)mainPanel.Parent).Tags = "";
+            refreshBrowseListIfVisible();
+        }
+
+        private List<TextBlock> getBlocks(Panel mainPanel)
+        {
             List<TextBlock> blocks = new List<TextBlock>();
             foreach (Control c in mainPanel.Controls)
             {
@@ -944,12 +955,7 @@ namespace TextBlockWriter
                     blocks.Add((TextBlock)c);
                 }
             }
-            // TextBlock.Dispose also takes each block out of All_Blocks.
-            foreach (TextBlock tb in blocks)
-            {
-                tb.Dispose();
-            }
-            ((TBPanel)mainPanel.Parent).Tags = "";
+            return blocks;
         }
 
         private void pageChangeButtonClick(object sender, EventArgs e)
@@ -983,8 +989,8 @@ namespace TextBlockWriter
             swapBlocksWithToolStripMenuItem.DropDownItems.Clear();
             for (int i = 1; i <= num; i++)
             {
-                moveToToolStripMenuItem.DropDownItems.Add(i.ToString());
-                swapBlocksWithToolStripMenuItem.DropDownItems.Add(i.ToString());
+                moveToToolStripMenuItem.DropDownItems.Add(i.ToString(), null, new EventHandler(moveBlocksToPageClick));
+                swapBlocksWithToolStripMenuItem.DropDownItems.Add(i.ToString(), null, new EventHandler(swapBlocksWithPageClick));
             }
         }
 
@@ -1022,6 +1028,15 @@ namespace TextBlockWriter
             refreshBrowseListIfVisible();
         }
 
+        private void moveBlocks(List<TextBlock> blocks, int page)
+        {
+            foreach (TextBlock tb in blocks)
+            {
+                getPanelFromPage(page).Controls.Add(tb);
+                tb.BringToFront();
+            }
+        }
+
         private void tb_BlockSelected(object sender, EventArgs e)
         {
             refreshBrowseListIfVisible();
@@ -1053,14 +1068,7 @@ namespace TextBlockWriter
                 List<string> columns = new List<string>();
                 for (int col = 1; col <= 3 + TextBlock.ExtraColumns; col++)
                 {
-                    List<TextBlock> blocks = new List<TextBlock>();
-                    foreach (Control c in getPanelFromPage(pg).Controls)
-                    {
-                        if ((c is TextBlock) && !((TextBlock)c).IsSepBlock && (((TextBlock)c).GetColumnNum() == col))
-                        {
-                            blocks.Add((TextBlock)c);
-                        }
-                    }
+                    List<TextBlock> blocks = getBlocks(getPanelFromPage(pg)).FindAll(tb => !tb.IsSepBlock && (tb.GetColumnNum() == col));
                     blocks.Sort();
                     List<string> texts = blocks.ConvertAll(tb => tb.BlockText);
                     if (texts.Count > 0)
@@ -1084,6 +1092,148 @@ namespace TextBlockWriter
                 breaks += Environment.NewLine;
             }
             return breaks;
+        }
+
+        private void newBlockButton_Click(object sender, EventArgs e)
+        {
+            // A new block goes where insertFromBlockShelfButton_Click puts a shelf block.
+            TextBlock tb = new TextBlock();
+            tb.IsSepBlock = (sender == newSepButton);
+            tb.Left = 500;
+            tb.VirtualLeft = 500;
+            tb.VirtualTop = 4;
+            tb.ScrollWithMe = this.scrollwithblocks;
+            Panel mainPanel = getPanelFromPage(this.currentpage);
+            mainPanel.Controls.Add(tb);
+            tb.BringToFront();
+            tb.BlockChanged += new TextBlock.BlockStateChangedDelegate(block_BlockChanged);
+            tb.TransferRequested += new TextBlock.TransferRequestedDelegate(block_TransferRequested);
+            tb.BlockSelected += new TextBlock.BlockSelectedDelegate(tb_BlockSelected);
+            docChanged = true;
+            refreshBrowseListIfVisible();
+        }
+
+        private void previousPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (currentpage > 1)
+            {
+                pageChangeButtonClick(toolStrip2.Items[currentpage - 2], null);
+            }
+        }
+
+        private void nextPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (currentpage < pagePanelCount)
+            {
+                pageChangeButtonClick(toolStrip2.Items[currentpage], null);
+            }
+        }
+
+        private void toggleMinimizedItem_Click(object sender, EventArgs e)
+        {
+            foreach (TextBlock tb in getBlocks(getPanelFromPage(currentpage)))
+            {
+                tb.panel1_DoubleClick(null, null);
+            }
+        }
+
+        private void snapToColumnsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            List<TextBlock> blocks = getBlocks(getPanelFromPage(currentpage));
+            foreach (TextBlock tb in blocks)
+            {
+                tb.SnapToColumns();
+            }
+            for (int col = 1; col <= 3 + TextBlock.ExtraColumns; col++)
+            {
+                List<TextBlock> column = blocks.FindAll(tb => tb.GetColumnNum() == col);
+                if (column.Count > 0)
+                {
+                    column[0].SnapToVertical(column);
+                }
+            }
+        }
+
+        // Block colour, text colour or text fill colour, by the menu item, for every block of
+        // the current page.
+        private void setPageBlockColors_Click(object sender, EventArgs e)
+        {
+            if (pageColorDialog.ShowDialog() == DialogResult.OK)
+            {
+                foreach (TextBlock tb in getBlocks(getPanelFromPage(currentpage)))
+                {
+                    if (sender == setBlockColorMenuItem1)
+                    {
+                        tb.BackColor = pageColorDialog.Color;
+                    }
+                    else if (sender == setBlockTextColorToolStripMenuItem)
+                    {
+                        tb.TextForeColor = pageColorDialog.Color;
+                    }
+                    else
+                    {
+                        tb.DefaultTextBackColor = pageColorDialog.Color;
+                    }
+                }
+                docChanged = true;
+            }
+        }
+
+        // The item's text is its page number, as setMenuPageCounts writes it.
+        private void moveBlocksToPageClick(object sender, EventArgs e)
+        {
+            moveBlocks(getBlocks(getPanelFromPage(currentpage)), int.Parse(((ToolStripItem)sender).Text));
+            docChanged = true;
+            refreshBrowseListIfVisible();
+        }
+
+        private void swapBlocksWithPageClick(object sender, EventArgs e)
+        {
+            int page = int.Parse(((ToolStripItem)sender).Text);
+            List<TextBlock> blocks = getBlocks(getPanelFromPage(currentpage));
+            moveBlocks(getBlocks(getPanelFromPage(page)), currentpage);
+            moveBlocks(blocks, page);
+            docChanged = true;
+            refreshBrowseListIfVisible();
+        }
+
+        private void addPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AddPage();
+        }
+
+        private void clearCurrentPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Clear every block and the tags of this page?", "Confirm Clear", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                ClearPage(getPanelFromPage(currentpage));
+                docChanged = true;
+            }
+        }
+
+        private void removeCurrentPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The only page is never deleted.
+            if ((pagePanelCount > 1) && (MessageBox.Show("Delete this page and its blocks?", "Confirm Delete", MessageBoxButtons.YesNo) == DialogResult.Yes))
+            {
+                int pagenum = currentpage;
+                DeletePage(pagenum);
+                pageChangeButtonClick(toolStrip2.Items[Math.Min(pagenum, pagePanelCount) - 1], null);
+            }
+        }
+
+        private void browseListBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (browseListBox.SelectedItem != null)
+            {
+                // The block's page is shown, the block scrolled into view and its text
+                // highlighted until the list is refreshed.
+                TextBlock tb = ((BlockInfoHolder)browseListBox.SelectedItem).BlockObject;
+                TBPanel tbp = (TBPanel)tb.Parent.Parent;
+                pageChangeButtonClick(toolStrip2.Items[tbp.PageNum - 1], null);
+                tbp.mainPanel.ScrollControlIntoView(tb);
+                tb.SetCurrentTextBackColor(Color.Yellow);
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -17,6 +18,8 @@ namespace TextBlockWriter
         private TextBox tagsTextBox;
         private string pageLabelName;
         private int pageNum;
+        private List<Label> columnLabels = new List<Label>();
+        private int scrolledX = 0;
 
         public TBPanel(string pageLabelName, int pageNum)
         {
@@ -49,14 +52,26 @@ namespace TextBlockWriter
                     columnLabel.Location = new Point(TextBlock.COL1_SNAPLINE + 160 * (col - 2) + TextBlock.OTHERCOL_OFFSETPOS, 28);
                 }
                 headerPanel.Controls.Add(columnLabel);
+                columnLabels.Add(columnLabel);
             }
             mainPanel = new Panel();
             mainPanel.Dock = DockStyle.Fill;
             mainPanel.AutoScroll = true;
             mainPanel.BackColor = Color.White;
+            mainPanel.Scroll += new ScrollEventHandler(mainPanel_Scroll);
             this.Controls.Add(mainPanel);
             this.Controls.Add(headerPanel);
             this.PageNum = pageNum;
+        }
+
+        // The headings follow the page when it scrolls across.
+        private void mainPanel_Scroll(object sender, ScrollEventArgs e)
+        {
+            foreach (Label columnLabel in columnLabels)
+            {
+                columnLabel.Left += mainPanel.AutoScrollPosition.X - scrolledX;
+            }
+            scrolledX = mainPanel.AutoScrollPosition.X;
         }
 
         public int PageNum

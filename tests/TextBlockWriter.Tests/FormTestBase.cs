@@ -40,6 +40,35 @@ namespace TextBlockWriter.Tests
             TextBlock.All_Blocks = null;
         }
 
+        // Runs action, answering the first modal dialog it opens; tells whether one opened.
+        protected static bool Answering(DialogResult answer, Action action)
+        {
+            bool answered = false;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                Form modal = null;
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal)
+                    {
+                        modal = f;
+                    }
+                }
+                if (modal != null)
+                {
+                    timer.Stop();
+                    answered = true;
+                    modal.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return answered;
+        }
+
         protected object Call(string name, params object[] args)
         {
             return typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
