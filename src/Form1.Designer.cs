@@ -86,6 +86,7 @@ namespace TextBlockWriter
             this.checkForUpdatesButton = new System.Windows.Forms.Button();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.pageColorDialog = new System.Windows.Forms.ColorDialog();
+            this.exportRtfDialog = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.toolStrip3.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -262,12 +263,14 @@ namespace TextBlockWriter
             this.previewButton.Name = "previewButton";
             this.previewButton.Text = "Preview";
             this.previewButton.ToolTipText = "Preview";
+            this.previewButton.Click += new System.EventHandler(this.previewButton_Click);
             // 
             // exportToRtfButton
             // 
             this.exportToRtfButton.Name = "exportToRtfButton";
             this.exportToRtfButton.Text = "RTF";
             this.exportToRtfButton.ToolTipText = "Export to RTF";
+            this.exportToRtfButton.Click += new System.EventHandler(this.exportToRtfButton_Click);
             // 
             // helpButton
             // 
@@ -286,12 +289,16 @@ namespace TextBlockWriter
             // 
             // currentPageOnlyToolStripMenuItem
             // 
+            this.currentPageOnlyToolStripMenuItem.CheckOnClick = true;
             this.currentPageOnlyToolStripMenuItem.Name = "currentPageOnlyToolStripMenuItem";
+            this.currentPageOnlyToolStripMenuItem.CheckedChanged += new System.EventHandler(this.refreshBrowseButton_Click);
             this.currentPageOnlyToolStripMenuItem.Text = "Current Page Only";
             // 
             // groupSeparatorBlocksToolStripMenuItem
             // 
+            this.groupSeparatorBlocksToolStripMenuItem.CheckOnClick = true;
             this.groupSeparatorBlocksToolStripMenuItem.Name = "groupSeparatorBlocksToolStripMenuItem";
+            this.groupSeparatorBlocksToolStripMenuItem.CheckedChanged += new System.EventHandler(this.refreshBrowseButton_Click);
             this.groupSeparatorBlocksToolStripMenuItem.Text = "Separator Blocks";
             // 
             // groupActionsMenuButton
@@ -305,13 +312,16 @@ namespace TextBlockWriter
             // 
             // groupCheckAllToolStripMenuItem
             // 
+            this.groupCheckAllToolStripMenuItem.CheckOnClick = true;
             this.groupCheckAllToolStripMenuItem.Name = "groupCheckAllToolStripMenuItem";
+            this.groupCheckAllToolStripMenuItem.CheckedChanged += new System.EventHandler(this.groupCheckAllToolStripMenuItem_CheckedChanged);
             this.groupCheckAllToolStripMenuItem.Text = "Check All";
             // 
             // groupDeleteBlocksToolStripMenuItem
             // 
             this.groupDeleteBlocksToolStripMenuItem.Name = "groupDeleteBlocksToolStripMenuItem";
             this.groupDeleteBlocksToolStripMenuItem.Text = "Delete Blocks";
+            this.groupDeleteBlocksToolStripMenuItem.Click += new System.EventHandler(this.groupDeleteBlocksToolStripMenuItem_Click);
             // 
             // toolStrip2
             // 
@@ -616,6 +626,11 @@ namespace TextBlockWriter
             // 
             this.openFileDialog1.Filter = "Text Block files (*.xml)|*.xml|All files (*.*)|*.*";
             // 
+            // exportRtfDialog
+            // 
+            this.exportRtfDialog.DefaultExt = "rtf";
+            this.exportRtfDialog.Filter = "Rich Text Format (*.rtf)|*.rtf";
+            // 
             // Form1
             // 
             this.ClientSize = new System.Drawing.Size(1024, 700);
@@ -712,6 +727,7 @@ namespace TextBlockWriter
         private System.Windows.Forms.Button checkForUpdatesButton;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ColorDialog pageColorDialog;
+        private System.Windows.Forms.SaveFileDialog exportRtfDialog;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }
 }

@@ -33,6 +33,7 @@ namespace TextBlockWriter
         {
             InitializeComponent();
             initializeLanguageSettings();
+            buildGroupFilterMenu();
             // newFileButton_Click makes the start pages, shows page 1 and sets the title.
             newFileButton_Click(null, null);
         }
@@ -1233,6 +1234,64 @@ namespace TextBlockWriter
                 pageChangeButtonClick(toolStrip2.Items[tbp.PageNum - 1], null);
                 tbp.mainPanel.ScrollControlIntoView(tb);
                 tb.SetCurrentTextBackColor(Color.Yellow);
+            }
+        }
+
+        // After the two fixed items, one item for the holding area (column 0) and one for each
+        // column; refreshBrowseButton_Click reads the column from each item's Tag.
+        private void buildGroupFilterMenu()
+        {
+            for (int col = 0; col <= 3 + TextBlock.ExtraColumns; col++)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem((col == 0) ? holdingAreaName : TBPanel.DefaultColumnText + " " + col);
+                item.Tag = col;
+                item.Checked = true;
+                item.CheckOnClick = true;
+                item.CheckedChanged += new EventHandler(refreshBrowseButton_Click);
+                groupFilterMenuButton.DropDownItems.Add(item);
+            }
+        }
+
+        private void groupCheckAllToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            for (int i = 0; i < groupCheckListBox.Items.Count; i++)
+            {
+                groupCheckListBox.SetItemChecked(i, groupCheckAllToolStripMenuItem.Checked);
+            }
+        }
+
+        private void groupDeleteBlocksToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Delete the checked blocks?", "Confirm Delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                // as each block's own delete button does
+                foreach (BlockInfoHolder bi in groupCheckListBox.CheckedItems)
+                {
+                    bi.BlockObject.Hide();
+                    bi.BlockObject.Dispose();
+                }
+                docChanged = true;
+                refreshBrowseListIfVisible();
+            }
+        }
+
+        private void previewButton_Click(object sender, EventArgs e)
+        {
+            if (!sidePanelTabControl.Visible)
+            {
+                toggleSidePaneltbButton_Click(null, null);
+            }
+            sidePanelTabControl.SelectedTab = previewTab;
+            refreshLivePreview();
+        }
+
+        private void exportToRtfButton_Click(object sender, EventArgs e)
+        {
+            if (exportRtfDialog.ShowDialog() == DialogResult.OK)
+            {
+                // the live preview's text, written as RTF
+                refreshLivePreview();
+                livePreviewTextBox.SaveFile(exportRtfDialog.FileName, RichTextBoxStreamType.RichText);
             }
         }
     }

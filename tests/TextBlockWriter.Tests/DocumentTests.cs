@@ -14,12 +14,19 @@ namespace TextBlockWriter.Tests
             return page.Controls.OfType<TextBlock>().ToArray();
         }
 
+        // Save As and Open, each answered in its file dialog
         private string Save()
         {
-            string path = Path.GetTempFileName();
-            SetField("currentfile", path);
-            Click("saveFileButton_Click");
+            string path = Path.GetTempFileName() + ".xml";
+            Field<SaveFileDialog>("saveFileDialog1").FileName = path;
+            Answering(DialogResult.OK, () => Field<ToolStripButton>("saveAsButton").PerformClick());
             return path;
+        }
+
+        private void Open(string path)
+        {
+            Field<OpenFileDialog>("openFileDialog1").FileName = path;
+            Answering(DialogResult.OK, () => Field<ToolStripButton>("openFileButton").PerformClick());
         }
 
         [Fact]
@@ -34,11 +41,12 @@ namespace TextBlockWriter.Tests
             Field<TextBox>("scratchPadArea").Text = "notes";
             string path = Save();
             Assert.False(Field<bool>("docChanged"));
+            Assert.EndsWith(path, form.Text);
 
             Click("newFileButton_Click");
             Assert.Empty(TextBlock.All_Blocks);
             Assert.Equal("", ((TBPanel)Page(2).Parent).Tags);
-            Call("loadTextBlocksFromXml", path);
+            Open(path);
 
             TextBlock loaded = Assert.Single(Blocks(Page(1)));
             Assert.Equal("intro", loaded.BlockTags);
@@ -67,10 +75,24 @@ namespace TextBlockWriter.Tests
             Click("newFileButton_Click");
             Assert.Equal(5, Field<ToolStrip>("toolStrip2").Items.Count);
             Assert.Null(Page(6));
-            Call("loadTextBlocksFromXml", path);
+            Open(path);
             Assert.Equal(7, Field<ToolStrip>("toolStrip2").Items.Count);
             Assert.Equal("last", Assert.Single(Blocks(Page(7))).BlockTags);
             File.Delete(path);
+        }
+
+        [Fact]
+        public void UnsavedChangesAreAskedAboutAndCancelledDialogsChangeNothing()
+        {
+            InsertBlock("unsaved", "text", 4, 10);
+            Assert.True(Answering(DialogResult.Cancel, () => Click("newFileButton_Click")));
+            Assert.Single(Blocks(Page(1)));
+            Answering(DialogResult.No, () => Click("newFileButton_Click"));
+            Assert.Empty(Blocks(Page(1)));
+
+            SetField("currentfile", "kept.xml");
+            Answering(DialogResult.Cancel, () => Click("saveAsButton_Click"));
+            Assert.Equal("kept.xml", Field<string>("currentfile"));
         }
 
         [Fact]

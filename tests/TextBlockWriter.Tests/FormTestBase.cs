@@ -60,7 +60,15 @@ namespace TextBlockWriter.Tests
                 {
                     timer.Stop();
                     answered = true;
-                    modal.DialogResult = answer;
+                    // A file dialog takes its file name only through its own OK button.
+                    if ((answer == DialogResult.OK) && (modal.AcceptButton != null))
+                    {
+                        modal.AcceptButton.PerformClick();
+                    }
+                    else
+                    {
+                        modal.DialogResult = answer;
+                    }
                 }
             };
             timer.Start();
