@@ -81,8 +81,18 @@ namespace TextBlockWriter
             this.betweenColumnsLabel = new System.Windows.Forms.Label();
             this.betweenPagesLabel = new System.Windows.Forms.Label();
             this.unusedBlocksAreaMarkerLabel = new System.Windows.Forms.Label();
+            this.utilityPanelWidthUpDown = new System.Windows.Forms.NumericUpDown();
+            this.blockFontSizeUpDown = new System.Windows.Forms.NumericUpDown();
+            this.blockSizeMultUpDown = new System.Windows.Forms.NumericUpDown();
+            this.extraPagesUpDown = new System.Windows.Forms.NumericUpDown();
+            this.extraColumnsUpDown = new System.Windows.Forms.NumericUpDown();
+            this.betweenBlocksUpDown = new System.Windows.Forms.NumericUpDown();
+            this.betweenColumnsUpDown = new System.Windows.Forms.NumericUpDown();
+            this.betweenPagesUpDown = new System.Windows.Forms.NumericUpDown();
+            this.unusedBlocksAreaMarkerCheckBox = new System.Windows.Forms.CheckBox();
             this.saveOptionsButton = new System.Windows.Forms.Button();
             this.aboutTab = new System.Windows.Forms.TabPage();
+            this.versionLabel = new System.Windows.Forms.Label();
             this.checkForUpdatesButton = new System.Windows.Forms.Button();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.pageColorDialog = new System.Windows.Forms.ColorDialog();
@@ -277,6 +287,7 @@ namespace TextBlockWriter
             this.helpButton.Name = "helpButton";
             this.helpButton.Text = "Help";
             this.helpButton.ToolTipText = "Help";
+            this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
             // 
             // groupFilterMenuButton
             // 
@@ -508,6 +519,15 @@ namespace TextBlockWriter
             this.optionsTab.Controls.Add(this.betweenColumnsLabel);
             this.optionsTab.Controls.Add(this.betweenPagesLabel);
             this.optionsTab.Controls.Add(this.unusedBlocksAreaMarkerLabel);
+            this.optionsTab.Controls.Add(this.utilityPanelWidthUpDown);
+            this.optionsTab.Controls.Add(this.blockFontSizeUpDown);
+            this.optionsTab.Controls.Add(this.blockSizeMultUpDown);
+            this.optionsTab.Controls.Add(this.extraPagesUpDown);
+            this.optionsTab.Controls.Add(this.extraColumnsUpDown);
+            this.optionsTab.Controls.Add(this.betweenBlocksUpDown);
+            this.optionsTab.Controls.Add(this.betweenColumnsUpDown);
+            this.optionsTab.Controls.Add(this.betweenPagesUpDown);
+            this.optionsTab.Controls.Add(this.unusedBlocksAreaMarkerCheckBox);
             this.optionsTab.Controls.Add(this.saveOptionsButton);
             this.optionsTab.Name = "optionsTab";
             this.optionsTab.Text = "Options";
@@ -597,18 +617,91 @@ namespace TextBlockWriter
             this.unusedBlocksAreaMarkerLabel.Name = "unusedBlocksAreaMarkerLabel";
             this.unusedBlocksAreaMarkerLabel.Text = "Unused Blocks Area Marker";
             // 
+            // utilityPanelWidthUpDown
+            // 
+            this.utilityPanelWidthUpDown.Location = new System.Drawing.Point(170, 33);
+            this.utilityPanelWidthUpDown.Maximum = new decimal(new int[] { 800, 0, 0, 0 });
+            this.utilityPanelWidthUpDown.Minimum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.utilityPanelWidthUpDown.Name = "utilityPanelWidthUpDown";
+            this.utilityPanelWidthUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // blockFontSizeUpDown
+            // 
+            this.blockFontSizeUpDown.Location = new System.Drawing.Point(170, 60);
+            this.blockFontSizeUpDown.Maximum = new decimal(new int[] { 36, 0, 0, 0 });
+            this.blockFontSizeUpDown.Name = "blockFontSizeUpDown";
+            this.blockFontSizeUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // blockSizeMultUpDown
+            // 
+            this.blockSizeMultUpDown.Location = new System.Drawing.Point(170, 87);
+            this.blockSizeMultUpDown.Maximum = new decimal(new int[] { 5, 0, 0, 0 });
+            this.blockSizeMultUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.blockSizeMultUpDown.Name = "blockSizeMultUpDown";
+            this.blockSizeMultUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // extraPagesUpDown
+            // 
+            this.extraPagesUpDown.Location = new System.Drawing.Point(170, 114);
+            this.extraPagesUpDown.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.extraPagesUpDown.Name = "extraPagesUpDown";
+            this.extraPagesUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // extraColumnsUpDown
+            // 
+            this.extraColumnsUpDown.Location = new System.Drawing.Point(170, 141);
+            this.extraColumnsUpDown.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.extraColumnsUpDown.Name = "extraColumnsUpDown";
+            this.extraColumnsUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // betweenBlocksUpDown
+            // 
+            this.betweenBlocksUpDown.Location = new System.Drawing.Point(170, 198);
+            this.betweenBlocksUpDown.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.betweenBlocksUpDown.Name = "betweenBlocksUpDown";
+            this.betweenBlocksUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // betweenColumnsUpDown
+            // 
+            this.betweenColumnsUpDown.Location = new System.Drawing.Point(170, 225);
+            this.betweenColumnsUpDown.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.betweenColumnsUpDown.Name = "betweenColumnsUpDown";
+            this.betweenColumnsUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // betweenPagesUpDown
+            // 
+            this.betweenPagesUpDown.Location = new System.Drawing.Point(170, 252);
+            this.betweenPagesUpDown.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.betweenPagesUpDown.Name = "betweenPagesUpDown";
+            this.betweenPagesUpDown.Size = new System.Drawing.Size(60, 20);
+            // 
+            // unusedBlocksAreaMarkerCheckBox
+            // 
+            this.unusedBlocksAreaMarkerCheckBox.Location = new System.Drawing.Point(170, 285);
+            this.unusedBlocksAreaMarkerCheckBox.Name = "unusedBlocksAreaMarkerCheckBox";
+            this.unusedBlocksAreaMarkerCheckBox.Size = new System.Drawing.Size(20, 20);
+            // 
             // saveOptionsButton
             // 
             this.saveOptionsButton.Location = new System.Drawing.Point(6, 320);
             this.saveOptionsButton.Name = "saveOptionsButton";
             this.saveOptionsButton.Size = new System.Drawing.Size(120, 23);
             this.saveOptionsButton.Text = "Save Options";
+            this.saveOptionsButton.Click += new System.EventHandler(this.saveOptionsButton_Click);
             // 
             // aboutTab
             // 
+            this.aboutTab.Controls.Add(this.versionLabel);
             this.aboutTab.Controls.Add(this.checkForUpdatesButton);
             this.aboutTab.Name = "aboutTab";
             this.aboutTab.Text = "About";
+            // 
+            // versionLabel
+            // 
+            this.versionLabel.AutoSize = true;
+            this.versionLabel.Location = new System.Drawing.Point(6, 20);
+            this.versionLabel.Name = "versionLabel";
+            this.versionLabel.Text = "Text Block Writer 1.17";
             // 
             // checkForUpdatesButton
             // 
@@ -616,6 +709,7 @@ namespace TextBlockWriter
             this.checkForUpdatesButton.Name = "checkForUpdatesButton";
             this.checkForUpdatesButton.Size = new System.Drawing.Size(150, 23);
             this.checkForUpdatesButton.Text = "Check For Updates";
+            this.checkForUpdatesButton.Click += new System.EventHandler(this.checkForUpdatesButton_Click);
             // 
             // saveFileDialog1
             // 
@@ -722,8 +816,18 @@ namespace TextBlockWriter
         private System.Windows.Forms.Label betweenColumnsLabel;
         private System.Windows.Forms.Label betweenPagesLabel;
         private System.Windows.Forms.Label unusedBlocksAreaMarkerLabel;
+        private System.Windows.Forms.NumericUpDown utilityPanelWidthUpDown;
+        private System.Windows.Forms.NumericUpDown blockFontSizeUpDown;
+        private System.Windows.Forms.NumericUpDown blockSizeMultUpDown;
+        private System.Windows.Forms.NumericUpDown extraPagesUpDown;
+        private System.Windows.Forms.NumericUpDown extraColumnsUpDown;
+        private System.Windows.Forms.NumericUpDown betweenBlocksUpDown;
+        private System.Windows.Forms.NumericUpDown betweenColumnsUpDown;
+        private System.Windows.Forms.NumericUpDown betweenPagesUpDown;
+        private System.Windows.Forms.CheckBox unusedBlocksAreaMarkerCheckBox;
         private System.Windows.Forms.Button saveOptionsButton;
         private System.Windows.Forms.TabPage aboutTab;
+        private System.Windows.Forms.Label versionLabel;
         private System.Windows.Forms.Button checkForUpdatesButton;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ColorDialog pageColorDialog;

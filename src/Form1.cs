@@ -1,16 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 
 namespace TextBlockWriter
 {
     public partial class Form1 : Form
     {
+        // the options, which loadOptions reads at start
+        private const string optionsKey = "HKEY_CURRENT_USER\\Software\\TextBlockWriter";
         // the language file, a file name in the program's language folder
-        private string language = "English.xml";
+        private string language;
         // texts that loadLanguageIntoUI replaces
         private string holdingAreaName = "Holding Area";
         private string blockPageName = "Block Page";
@@ -22,16 +26,18 @@ namespace TextBlockWriter
         private bool newclicked = false;
         private string currentfile = "";
         private int startpgcount = 5;
-        private int extra_pages = 0;
+        private int extra_pages;
         private bool scrollwithblocks = true;
         // line breaks between blocks, between columns and between pages in the document text
-        private int blockBreaks = 2;
-        private int columnBreaks = 3;
-        private int pageBreaks = 4;
+        private int blockBreaks;
+        private int columnBreaks;
+        private int pageBreaks;
+        private bool unusedBlocksAreaMarker;
 
         public Form1()
         {
             InitializeComponent();
+            loadOptions();
             initializeLanguageSettings();
             buildGroupFilterMenu();
             // newFileButton_Click makes the start pages, shows page 1 and sets the title.
@@ -899,11 +905,24 @@ namespace TextBlockWriter
             tsb.ToolTipText = blockPageName + " " + pagePanelCount;
             tsb.Click += new EventHandler(pageChangeButtonClick);
             toolStrip2.Items.Add(tsb);
+            if (unusedBlocksAreaMarker)
+            {
+                tbp.mainPanel.Paint += new PaintEventHandler(mainPanel_Paint);
+            }
             setMenuPageCounts(pagePanelCount);
             if (!newclicked)
             {
                 docChanged = true;
             }
+        }
+
+        // The unused blocks area marker: a thin line where the holding area begins, right of the
+        // last column.
+        private void mainPanel_Paint(object sender, PaintEventArgs e)
+        {
+            Panel mainPanel = (Panel)sender;
+            int x = TextBlock.COL3_SNAPLINE + 160 * TextBlock.ExtraColumns + mainPanel.AutoScrollPosition.X;
+            e.Graphics.DrawLine(Pens.Gray, x, 0, x, mainPanel.ClientSize.Height);
         }
 
         private void DeletePage(int pagenum)
@@ -1293,6 +1312,73 @@ namespace TextBlockWriter
                 refreshLivePreview();
                 livePreviewTextBox.SaveFile(exportRtfDialog.FileName, RichTextBoxStreamType.RichText);
             }
+        }
+
+        // The options are kept in the registry. They are read once at start, so what Save Options
+        // stores takes effect at the next start.
+        private void loadOptions()
+        {
+            language = (string)(Registry.GetValue(optionsKey, "Language", null) ?? "English.xml");
+            utilityPanelWidthUpDown.Value = readOption("UtilityPanelWidth", 250);
+            blockFontSizeUpDown.Value = readOption("BlockFontSize", 0);
+            blockSizeMultUpDown.Value = readOption("BlockSizeMultiple", 2);
+            extraPagesUpDown.Value = readOption("ExtraPagesAtStart", 0);
+            extraColumnsUpDown.Value = readOption("ExtraColumns", 0);
+            betweenBlocksUpDown.Value = readOption("BetweenBlocks", 2);
+            betweenColumnsUpDown.Value = readOption("BetweenColumns", 3);
+            betweenPagesUpDown.Value = readOption("BetweenPages", 4);
+            unusedBlocksAreaMarkerCheckBox.Checked = (readOption("UnusedBlocksAreaMarker", 1) != 0);
+
+            sidePanelTabControl.Width = (int)utilityPanelWidthUpDown.Value;
+            TextBlock.BlockTextFontSize = (int)blockFontSizeUpDown.Value;
+            TextBlock.BlockSize_Multiple = (int)blockSizeMultUpDown.Value;
+            extra_pages = (int)extraPagesUpDown.Value;
+            TextBlock.ExtraColumns = (int)extraColumnsUpDown.Value;
+            blockBreaks = (int)betweenBlocksUpDown.Value;
+            columnBreaks = (int)betweenColumnsUpDown.Value;
+            pageBreaks = (int)betweenPagesUpDown.Value;
+            unusedBlocksAreaMarker = unusedBlocksAreaMarkerCheckBox.Checked;
+        }
+
+        private int readOption(string name, int defaultValue)
+        {
+            return (int)(Registry.GetValue(optionsKey, name, null) ?? defaultValue);
+        }
+
+        private void saveOptionsButton_Click(object sender, EventArgs e)
+        {
+            Registry.SetValue(optionsKey, "Language", language);
+            Registry.SetValue(optionsKey, "UtilityPanelWidth", (int)utilityPanelWidthUpDown.Value);
+            Registry.SetValue(optionsKey, "BlockFontSize", (int)blockFontSizeUpDown.Value);
+            Registry.SetValue(optionsKey, "BlockSizeMultiple", (int)blockSizeMultUpDown.Value);
+            Registry.SetValue(optionsKey, "ExtraPagesAtStart", (int)extraPagesUpDown.Value);
+            Registry.SetValue(optionsKey, "ExtraColumns", (int)extraColumnsUpDown.Value);
+            Registry.SetValue(optionsKey, "BetweenBlocks", (int)betweenBlocksUpDown.Value);
+            Registry.SetValue(optionsKey, "BetweenColumns", (int)betweenColumnsUpDown.Value);
+            Registry.SetValue(optionsKey, "BetweenPages", (int)betweenPagesUpDown.Value);
+            Registry.SetValue(optionsKey, "UnusedBlocksAreaMarker", unusedBlocksAreaMarkerCheckBox.Checked ? 1 : 0);
+        }
+
+        private void checkForUpdatesButton_Click(object sender, EventArgs e)
+        {
+            string site = "http://tbw-software.example";
+            try
+            {
+                Process.Start(site);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("No web browser could be started. Updates are at " + site, "Check For Updates");
+            }
+        }
+
+        private void helpButton_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("New Block puts a block on the current page; drag it by its title bar into a column.\n" +
+                "The columns of each page, read top to bottom, make the document. Blocks right of the columns are in the holding area and are left out.\n" +
+                "Double-click a title bar to collapse a block; Shift+double-click or its blue button enlarges it.\n" +
+                "Right-click a block to colour it or move it to another page or the block shelf.\n" +
+                "Page Actions work on every block of the current page. Preview shows the document, RTF exports it.", "Help");
         }
     }
 }

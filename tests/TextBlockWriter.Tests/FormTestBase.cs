@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,7 +14,7 @@ namespace TextBlockWriter.Tests
     // private members are reached by reflection.
     public abstract class FormTestBase : IDisposable
     {
-        protected readonly Form1 form;
+        protected Form1 form;
 
         static FormTestBase()
         {
@@ -25,10 +26,23 @@ namespace TextBlockWriter.Tests
             {
                 File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
             }
+            // a second language for the options tests
+            File.WriteAllText(Path.Combine(target, "Test.xml"), File.ReadAllText(Path.Combine(target, "English.xml")).Replace(">Page Actions<", ">Seitenaktionen<"));
         }
 
         protected FormTestBase()
         {
+            // Every test starts from the default options, and leaves none stored.
+            Registry.CurrentUser.DeleteSubKeyTree("Software\\TextBlockWriter", false);
+            TextBlock.All_Blocks = null;
+            form = new Form1();
+            form.Show();
+        }
+
+        // Closes the program and starts it again.
+        protected void Restart()
+        {
+            form.Dispose();
             TextBlock.All_Blocks = null;
             form = new Form1();
             form.Show();
@@ -38,6 +52,7 @@ namespace TextBlockWriter.Tests
         {
             form.Dispose();
             TextBlock.All_Blocks = null;
+            Registry.CurrentUser.DeleteSubKeyTree("Software\\TextBlockWriter", false);
         }
 
         // Runs action, answering the first modal dialog it opens; tells whether one opened.
