@@ -11,7 +11,7 @@ namespace TextBlockWriter
 {
     public partial class Form1 : Form
     {
-        // the options, which loadOptions reads at start
+        // the registry key of the options, which loadOptions reads at start
         private const string optionsKey = "HKEY_CURRENT_USER\\Software\\TextBlockWriter";
         // the language file, a file name in the program's language folder
         private string language;
@@ -1041,14 +1041,13 @@ namespace TextBlockWriter
             }
             else
             {
-                getPanelFromPage(page).Controls.Add(tb);
-                tb.BringToFront();
+                moveBlocks(new TextBlock[] { tb }, page);
             }
             docChanged = true;
             refreshBrowseListIfVisible();
         }
 
-        private void moveBlocks(List<TextBlock> blocks, int page)
+        private void moveBlocks(IEnumerable<TextBlock> blocks, int page)
         {
             foreach (TextBlock tb in blocks)
             {
@@ -1086,9 +1085,10 @@ namespace TextBlockWriter
             for (int pg = 1; pg <= pagePanelCount; pg++)
             {
                 List<string> columns = new List<string>();
+                List<TextBlock> pageBlocks = getBlocks(getPanelFromPage(pg));
                 for (int col = 1; col <= 3 + TextBlock.ExtraColumns; col++)
                 {
-                    List<TextBlock> blocks = getBlocks(getPanelFromPage(pg)).FindAll(tb => !tb.IsSepBlock && (tb.GetColumnNum() == col));
+                    List<TextBlock> blocks = pageBlocks.FindAll(tb => !tb.IsSepBlock && (tb.GetColumnNum() == col));
                     blocks.Sort();
                     List<string> texts = blocks.ConvertAll(tb => tb.BlockText);
                     if (texts.Count > 0)
