@@ -1051,7 +1051,11 @@ namespace TextBlockWriter
         {
             foreach (TextBlock tb in blocks)
             {
-                getPanelFromPage(page).Controls.Add(tb);
+                // The block keeps its unscrolled place, shown for the target page's own scroll.
+                Point from = ((Panel)tb.Parent).AutoScrollPosition;
+                Panel target = getPanelFromPage(page);
+                target.Controls.Add(tb);
+                tb.Location = new Point(tb.Left - from.X + target.AutoScrollPosition.X, tb.Top - from.Y + target.AutoScrollPosition.Y);
                 tb.BringToFront();
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -58,14 +59,16 @@ namespace TextBlockWriter
             mainPanel.Dock = DockStyle.Fill;
             mainPanel.AutoScroll = true;
             mainPanel.BackColor = Color.White;
-            mainPanel.Scroll += new ScrollEventHandler(mainPanel_Scroll);
+            mainPanel.Scroll += new ScrollEventHandler(followScroll);
+            // A scroll made by the code raises no Scroll event, but every scroll repaints the page.
+            mainPanel.Paint += new PaintEventHandler(followScroll);
             this.Controls.Add(mainPanel);
             this.Controls.Add(headerPanel);
             this.PageNum = pageNum;
         }
 
         // The headings follow the page when it scrolls across.
-        private void mainPanel_Scroll(object sender, ScrollEventArgs e)
+        private void followScroll(object sender, EventArgs e)
         {
             foreach (Label columnLabel in columnLabels)
             {

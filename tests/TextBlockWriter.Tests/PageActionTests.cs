@@ -119,6 +119,42 @@ namespace TextBlockWriter.Tests
         }
 
         [Fact]
+        public void HeadingsStayOverTheirColumnsWhenTheCodeScrollsThePage()
+        {
+            TextBlock one = InsertBlock("one", "text", 4, 10);
+            TextBlock two = InsertBlock("two", "text", 170, 10);
+            TextBlock far = InsertBlock("far", "text", 1500, 10);
+            Page(1).ScrollControlIntoView(far);
+            // the scroll repaints the page
+            Application.DoEvents();
+            Assert.True(Page(1).AutoScrollPosition.X < 0);
+            Control header = Page(1).Parent.Controls.Cast<Control>().First(c => c != Page(1));
+            Label[] headings = header.Controls.OfType<Label>().Where(l => l.Text.StartsWith("Column")).ToArray();
+            Assert.Equal(new[] { one.Left, two.Left }, new[] { headings[0].Left, headings[1].Left });
+            Page(1).AutoScrollPosition = new Point(0, 0);
+            Application.DoEvents();
+            Assert.Equal(new[] { 4, 164 }, new[] { headings[0].Left, headings[1].Left });
+        }
+
+        [Fact]
+        public void BlocksMovedFromAScrolledPageKeepTheirColumns()
+        {
+            TextBlock column = InsertBlock("column", "in column", 4, 10);
+            TextBlock held = InsertBlock("held", "held", 600, 10);
+            InsertBlock("far", "text", 1500, 900);
+            Page(1).AutoScrollPosition = new Point(370, 300);
+            BlockMenu(held, "moveToToolStripMenuItem").DropDownItems[1].PerformClick();
+            Assert.Equal(0, held.GetColumnNum());
+            Assert.Equal(new Point(600, 10), held.Location);
+            Page(1).AutoScrollPosition = new Point(370, 300);
+            Field<ToolStripMenuItem>("moveToToolStripMenuItem").DropDownItems[1].PerformClick();
+            Assert.Equal(1, column.GetColumnNum());
+            Assert.Equal(new Point(4, 10), column.Location);
+            Click("livePreviewRefreshButton_Click");
+            Assert.Equal("in column", Field<RichTextBox>("livePreviewTextBox").Text.Trim());
+        }
+
+        [Fact]
         public void SnapToColumnsStacksEachColumnTopToBottom()
         {
             TextBlock lower = InsertBlock("lower", "text", 4, 10);
