@@ -1049,11 +1049,11 @@ namespace TextBlockWriter
 
         private void moveBlocks(IEnumerable<TextBlock> blocks, int page)
         {
+            Panel target = getPanelFromPage(page);
             foreach (TextBlock tb in blocks)
             {
                 // The block keeps its unscrolled place, shown for the target page's own scroll.
                 Point from = ((Panel)tb.Parent).AutoScrollPosition;
-                Panel target = getPanelFromPage(page);
                 target.Controls.Add(tb);
                 tb.Location = new Point(tb.Left - from.X + target.AutoScrollPosition.X, tb.Top - from.Y + target.AutoScrollPosition.Y);
                 tb.BringToFront();

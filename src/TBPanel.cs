@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -59,16 +58,15 @@ namespace TextBlockWriter
             mainPanel.Dock = DockStyle.Fill;
             mainPanel.AutoScroll = true;
             mainPanel.BackColor = Color.White;
-            mainPanel.Scroll += new ScrollEventHandler(followScroll);
-            // A scroll made by the code raises no Scroll event, but every scroll repaints the page.
             mainPanel.Paint += new PaintEventHandler(followScroll);
             this.Controls.Add(mainPanel);
             this.Controls.Add(headerPanel);
             this.PageNum = pageNum;
         }
 
-        // The headings follow the page when it scrolls across.
-        private void followScroll(object sender, EventArgs e)
+        // The headings follow the page when it scrolls across. A scroll made by the code raises no
+        // Scroll event, but every scroll, the user's or the code's, repaints the page.
+        private void followScroll(object sender, PaintEventArgs e)
         {
             foreach (Label columnLabel in columnLabels)
             {
