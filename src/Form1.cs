@@ -189,14 +189,7 @@ namespace TextBlockWriter
                         blockShelf.SelectedIndex = 0;
                     }
                 }
-                Panel mainPanel = getPanelFromPage(this.currentpage);
-                mainPanel.Controls.Add(tb);
-                // The block is brought to the front so it shows above blocks already on the page.
-                tb.BringToFront();
-                tb.BlockChanged += new TextBlock.BlockStateChangedDelegate(block_BlockChanged);
-                tb.TransferRequested += new TextBlock.TransferRequestedDelegate(block_TransferRequested);
-                tb.BlockSelected += new TextBlock.BlockSelectedDelegate(tb_BlockSelected);
-
+                addBlockToCurrentPage(tb);
                 docChanged = true;
                 // The shelf preview is closed because its item may have just been removed.
                 closeBlockShelfViewButton_Click(null, null);
@@ -1127,14 +1120,20 @@ namespace TextBlockWriter
             tb.VirtualLeft = 500;
             tb.VirtualTop = 4;
             tb.ScrollWithMe = this.scrollwithblocks;
+            addBlockToCurrentPage(tb);
+            docChanged = true;
+            refreshBrowseListIfVisible();
+        }
+
+        private void addBlockToCurrentPage(TextBlock tb)
+        {
             Panel mainPanel = getPanelFromPage(this.currentpage);
             mainPanel.Controls.Add(tb);
+            // The block is brought to the front so it shows above blocks already on the page.
             tb.BringToFront();
             tb.BlockChanged += new TextBlock.BlockStateChangedDelegate(block_BlockChanged);
             tb.TransferRequested += new TextBlock.TransferRequestedDelegate(block_TransferRequested);
             tb.BlockSelected += new TextBlock.BlockSelectedDelegate(tb_BlockSelected);
-            docChanged = true;
-            refreshBrowseListIfVisible();
         }
 
         private void previousPageToolStripMenuItem_Click(object sender, EventArgs e)
