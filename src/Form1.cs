@@ -360,15 +360,42 @@ namespace TextBlockWriter
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     this.Cursor = Cursors.WaitCursor;
+                    // The current document is kept in a file of its own until the chosen file has
+                    // loaded, so a file that cannot be read leaves it as it was.
+                    string keptfile = Path.GetTempFileName();
+                    saveTextBlocksToXml(keptfile);
+                    string origfile = currentfile;
+                    bool origchanged = docChanged;
                     // docChanged is cleared first so that newFileButton_Click does not ask to save
                     // a second time.
                     docChanged = false;
                     newFileButton_Click(null, null);
-                    loadTextBlocksFromXml(openFileDialog1.FileName);
+                    try
+                    {
+                        loadTextBlocksFromXml(openFileDialog1.FileName);
+                        origchanged = false;
+                    }
+                    catch (Exception lee)
+                    {
+                        MessageBox.Show("Error loading file.  May be corrupted or have missing or changed elements.  MESSAGE:\n\n" + lee.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        // A block whose elements could not be read was made but put on no page.
+                        if (TextBlock.All_Blocks != null)
+                        {
+                            foreach (TextBlock tb in TextBlock.All_Blocks.ToArray())
+                            {
+                                if (tb.Parent == null) tb.Dispose();
+                            }
+                        }
+                        docChanged = false;
+                        newFileButton_Click(null, null);
+                        loadTextBlocksFromXml(keptfile);
+                        currentfile = origfile;
+                    }
+                    File.Delete(keptfile);
                     changeTitleBarText(currentfile);
                     setMenuPageCounts(pagePanelCount);
                     refreshBrowseListIfVisible();
-                    docChanged = false;
+                    docChanged = origchanged;
                     this.Cursor = Cursors.Default;
                 }
 

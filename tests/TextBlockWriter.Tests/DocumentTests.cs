@@ -64,6 +64,26 @@ namespace TextBlockWriter.Tests
         }
 
         [Fact]
+        public void FileThatCannotBeReadIsReportedAndLeavesTheDocumentAsItWas()
+        {
+            InsertBlock("kept", "unsaved", 4, 10);
+            Field<TextBox>("scratchPadArea").Text = "notes";
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "<textblockwriter><page num=\"1\"><textblock><xpos>4</xpos><ypos>10</ypos><vsize>x</vsize></textblock></page></textblockwriter>");
+            Field<OpenFileDialog>("openFileDialog1").FileName = path;
+            // don't save, open the file, then the warning
+            Answering(new[] { DialogResult.No, DialogResult.OK, DialogResult.OK }, () => Click("openFileButton_Click"));
+
+            TextBlock kept = (TextBlock)Assert.Single(TextBlock.All_Blocks);
+            Assert.Same(Page(1), kept.Parent);
+            Assert.Equal("unsaved", kept.BlockText);
+            Assert.Equal("notes", Field<TextBox>("scratchPadArea").Text);
+            Assert.True(Field<bool>("docChanged"));
+            Assert.Equal(Cursors.Default, form.Cursor);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void DocumentWithMorePagesAddsThemAndNewGoesBackToTheStartPages()
         {
             Call("AddPage");

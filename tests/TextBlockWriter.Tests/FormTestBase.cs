@@ -58,7 +58,14 @@ namespace TextBlockWriter.Tests
         // Runs action, answering the first modal dialog it opens; tells whether one opened.
         protected static bool Answering(DialogResult answer, Action action)
         {
-            bool answered = false;
+            return Answering(new[] { answer }, action);
+        }
+
+        // Runs action, answering the modal dialogs it opens in turn with answers.
+        protected static bool Answering(DialogResult[] answers, Action action)
+        {
+            int answered = 0;
+            Form last = null;
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
@@ -66,15 +73,19 @@ namespace TextBlockWriter.Tests
                 Form modal = null;
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.Modal)
+                    if (f.Modal && (f != last))
                     {
                         modal = f;
                     }
                 }
                 if (modal != null)
                 {
-                    timer.Stop();
-                    answered = true;
+                    DialogResult answer = answers[answered++];
+                    last = modal;
+                    if (answered == answers.Length)
+                    {
+                        timer.Stop();
+                    }
                     // A file dialog takes its file name only through its own OK button.
                     if ((answer == DialogResult.OK) && (modal.AcceptButton != null))
                     {
@@ -89,7 +100,7 @@ namespace TextBlockWriter.Tests
             timer.Start();
             action();
             timer.Dispose();
-            return answered;
+            return answered > 0;
         }
 
         protected object Call(string name, params object[] args)
