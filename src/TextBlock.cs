@@ -349,13 +349,13 @@ namespace TextBlockWriter {
 			}
 			
 			if (this.Left < TextBlock.COL2_SNAPLINE + p.AutoScrollPosition.X) {
-				if(this.Left >= TextBlock.COL1_SNAPLINE + ((Panel)this.Parent).AutoScrollPosition.X) {
+				if(this.Left >= TextBlock.COL1_SNAPLINE + p.AutoScrollPosition.X) {
 					this.Left = TextBlock.COL1_SNAPLINE + TextBlock.OTHERCOL_OFFSETPOS + p.AutoScrollPosition.X;
 				}
 			}
 			
 			if (this.Left < TextBlock.COL3_SNAPLINE + p.AutoScrollPosition.X) {
-				if(this.Left >= (TextBlock.COL2_SNAPLINE - 5) + ((Panel)this.Parent).AutoScrollPosition.X) {
+				if(this.Left >= (TextBlock.COL2_SNAPLINE - 5) + p.AutoScrollPosition.X) {
 					this.Left = TextBlock.COL2_SNAPLINE + TextBlock.OTHERCOL_OFFSETPOS + p.AutoScrollPosition.X;
 				}
 			}
@@ -371,7 +371,7 @@ namespace TextBlockWriter {
 			for(int i=0;i < TextBlock.ExtraColumns;i++) {
 			
 				if(this.Left < left_colside + p.AutoScrollPosition.X) {
-					if(this.Left >= right_colside + ((Panel)this.Parent).AutoScrollPosition.X) {
+					if(this.Left >= right_colside + p.AutoScrollPosition.X) {
 						this.Left = right_colside + TextBlock.OTHERCOL_OFFSETPOS + p.AutoScrollPosition.X;
 					}
 				}
@@ -427,13 +427,13 @@ namespace TextBlockWriter {
 			}
 			
 			if (this.Left < TextBlock.COL2_SNAPLINE + p.AutoScrollPosition.X) {
-				if(this.Left >= TextBlock.COL1_SNAPLINE + ((Panel)this.Parent).AutoScrollPosition.X) {
+				if(this.Left >= TextBlock.COL1_SNAPLINE + p.AutoScrollPosition.X) {
 					rval = 2;
 				}
 			}
 			
 			if (this.Left < TextBlock.COL3_SNAPLINE + p.AutoScrollPosition.X) {
-				if(this.Left >= (TextBlock.COL2_SNAPLINE - 5) + ((Panel)this.Parent).AutoScrollPosition.X) {
+				if(this.Left >= (TextBlock.COL2_SNAPLINE - 5) + p.AutoScrollPosition.X) {
 					rval = 3;
 				}
 			}
@@ -449,7 +449,7 @@ namespace TextBlockWriter {
 			for(int i=4;i <= TextBlock.ExtraColumns+3;i++) {
 			
 				if(this.Left < left_colside + p.AutoScrollPosition.X) {
-					if(this.Left >= right_colside + ((Panel)this.Parent).AutoScrollPosition.X) {
+					if(this.Left >= right_colside + p.AutoScrollPosition.X) {
 						rval = i;
 					}
 				}
