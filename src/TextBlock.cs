@@ -365,19 +365,19 @@ namespace TextBlockWriter {
 			
 			int gap = (TextBlock.BLOCK_WIDTH + 15);
 			
-			int left_colside   = COL3_SNAPLINE + gap;
-			int right_colside  = COL2_SNAPLINE + gap;	
+			int right_colside  = COL3_SNAPLINE + gap;
+			int left_colside   = COL2_SNAPLINE + gap;	
 			
 			for(int i=0;i < TextBlock.ExtraColumns;i++) {
 			
-				if(this.Left < left_colside + p.AutoScrollPosition.X) {
-					if(this.Left >= right_colside + p.AutoScrollPosition.X) {
-						this.Left = right_colside + TextBlock.OTHERCOL_OFFSETPOS + p.AutoScrollPosition.X;
+				if(this.Left < right_colside + p.AutoScrollPosition.X) {
+					if(this.Left >= left_colside + p.AutoScrollPosition.X) {
+						this.Left = left_colside + TextBlock.OTHERCOL_OFFSETPOS + p.AutoScrollPosition.X;
 					}
 				}
 				
-				left_colside  += gap;
 				right_colside += gap;
+				left_colside  += gap;
 			}
 			
 			
@@ -443,19 +443,19 @@ namespace TextBlockWriter {
 			
 			int gap = (TextBlock.BLOCK_WIDTH + 15);
 			
-			int left_colside   = COL3_SNAPLINE + gap;
-			int right_colside  = COL2_SNAPLINE + gap;	
+			int right_colside  = COL3_SNAPLINE + gap;
+			int left_colside   = COL2_SNAPLINE + gap;	
 			
 			for(int i=4;i <= TextBlock.ExtraColumns+3;i++) {
 			
-				if(this.Left < left_colside + p.AutoScrollPosition.X) {
-					if(this.Left >= right_colside + p.AutoScrollPosition.X) {
+				if(this.Left < right_colside + p.AutoScrollPosition.X) {
+					if(this.Left >= left_colside + p.AutoScrollPosition.X) {
 						rval = i;
 					}
 				}
 				
-				left_colside  += gap;
 				right_colside += gap;
+				left_colside  += gap;
 			}
 			
 			return rval;
