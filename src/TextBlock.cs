@@ -153,14 +153,13 @@ namespace TextBlockWriter {
 			// 0 keeps the designer fonts. The tags box is capped at 11 pt, while the block text
 			// takes the full size.
 			if(BlockTextFontSize != 0) {
-				Font font1 = textBox1.Font;
-				Font font2 = new Font(font1.FontFamily, BlockTextFontSize);
-				blockTextBox.Font = font2;
+				Font designerFont = textBox1.Font;
+				Font blockFont = new Font(designerFont.FontFamily, BlockTextFontSize);
+				blockTextBox.Font = blockFont;
 				if(BlockTextFontSize > 11) {
-					Font font3 = new Font(font1.FontFamily, 11);
-					this.textBox1.Font = font3;
+					this.textBox1.Font = new Font(designerFont.FontFamily, 11);
 				} else {
-					this.textBox1.Font = font2;
+					this.textBox1.Font = blockFont;
 				}
 			}
 			
@@ -621,8 +620,8 @@ namespace TextBlockWriter {
 		/// longer than width comes back unchanged.
 		/// </summary>
 		private string wrapText(string txt, int width) {
-			string sbOutput  = "";
-			string sbCurLine = "";
+			string output  = "";
+			string curLine = "";
 			
 			if(txt.Length > width) {
 				
@@ -630,27 +629,27 @@ namespace TextBlockWriter {
 				
 				for(int i=0;i < words.Length;i++) {
 					
-					if(sbCurLine.Length <= width) {
+					if(curLine.Length <= width) {
 						
-						sbCurLine = sbCurLine + " " + words[i];
+						curLine = curLine + " " + words[i];
 					} else {
 						
-						sbCurLine = sbCurLine + " " + words[i];
-						sbOutput  = sbOutput  + sbCurLine + "\n";
-						sbCurLine = "";
+						curLine = curLine + " " + words[i];
+						output  = output  + curLine + "\n";
+						curLine = "";
 					}
 					
 				}
 				
 			} else {
-				sbOutput = txt;
+				output = txt;
 			}
 			
-			if(sbCurLine != "") {
-				sbOutput += sbCurLine;
+			if(curLine != "") {
+				output += curLine;
 			}
 			
-			return sbOutput;
+			return output;
 		}
 		
 		void panel1_MouseEnter(object sender, EventArgs e)
