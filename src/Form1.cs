@@ -147,11 +147,11 @@ namespace TextBlockWriter
 
 
                 }
-                catch (Exception lee)
+                catch (Exception ex)
                 {
                     // Any error in the file is reported once, and the rest of the keys are left
                     // untranslated.
-                    MessageBox.Show("Error loading language file.  May be corrupted or have missing or changed elements.  MESSAGE:\n\n" + lee.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Error loading language file.  May be corrupted or have missing or changed elements.  MESSAGE:\n\n" + ex.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
@@ -375,9 +375,9 @@ namespace TextBlockWriter
                         loadTextBlocksFromXml(openFileDialog1.FileName);
                         origchanged = false;
                     }
-                    catch (Exception lee)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("Error loading file.  May be corrupted or have missing or changed elements.  MESSAGE:\n\n" + lee.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("Error loading file.  May be corrupted or have missing or changed elements.  MESSAGE:\n\n" + ex.Message, "Warning!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // A block whose elements could not be read was made but put on no page.
                         if (TextBlock.All_Blocks != null)
                         {
